@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using static SelleLin.clsDMS;
 using System.IO.Ports;
 using System.Security.Cryptography;
-using System.Reflection.Metadata;
 using static SelleLin.clsConfig;
 using System.Diagnostics.Contracts;
 

@@ -7,8 +7,6 @@ using System.Net.Sockets;
 using System.Linq;
 
 
-using Base;
-
 
 namespace SelleLin
 {
@@ -16,7 +14,7 @@ namespace SelleLin
     {
         /// <summary>
         /// Runs a calibration pass that builds a new table, then a confirm pass that checks it.
-        /// Once the stage is created, every exit goes through FCal_confirm_cleanup, and only a
+        /// Once the stage is created, every exit goes through closeCalibration, and only a
         /// completed run passes true.
         /// </summary>
         private async Task<bool> calmove(Button btn)
@@ -26,11 +24,11 @@ namespace SelleLin
                 return false;
             clsStage stage = new clsStage();
 
-            X_tagBtn.X_BackColor(btn);
+            X_tagBtn.X_BackColor(btn, Util.Colors.Green);
             cmbFcal_cals.Enabled = false;
 
             if (!await stage.Init(cmbFcal_stage, clsStage.E_stageType.Dist))
-                return await FCal_confirm_cleanup(false);
+                return await closeCalibration(btn, stage, localName, false);
 
 
 
@@ -47,7 +45,7 @@ namespace SelleLin
             }
 
             if (MessageBox.Show("Start Cal", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
-                return await FCal_confirm_cleanup(false);
+                return await closeCalibration(btn, stage, localName, false);
 
             new clsChart(chtFCal, clsChart.E_ContextMenu.none);
 
@@ -60,7 +58,7 @@ namespace SelleLin
                 // Checked at each point, so a stop request ends the run through cleanup with
                 // false.
                 if (Apx.getFuncState(localName) != Apx.E_FuncState.running)
-                    return await FCal_confirm_cleanup(false);
+                    return await closeCalibration(btn, stage, localName, false);
 
 
                 await stage.GotoDist(dmsA[0].CalDistL[idx]);
@@ -103,7 +101,7 @@ namespace SelleLin
 
                 // The table is rebuilt after every point so the chart shows progress.
                 dmsA[0].CalNew = clsCalTable.TlistToCal(TList, slot, txtFcal_Descr.Text, 100);
-                G_chtFcal.DisplayCal(dmsA[0].CalNew);
+                G_chtFcal.DisplayCal(dmsA[0].CalNew, dmsA[0].C.uom.Val);
 
             }
 
@@ -118,7 +116,7 @@ namespace SelleLin
             for (int idx = 1; idx < dmsA[0].CalDistL.Count; ++idx)
             {
                 if (Apx.getFuncState(localName) != Apx.E_FuncState.running)
-                    return await FCal_confirm_cleanup(false);
+                    return await closeCalibration(btn, stage, localName, false);
 
                 await stage.GotoDist(dmsA[0].CalDistL[idx]);
                 await Task.Delay((int)(X_tagTxt.X_toDbl(txtFcal_delay, "") * 1000));
@@ -151,7 +149,7 @@ namespace SelleLin
                 // Error is the stage reading minus the distance converted through the new table.
                 clsUOM.DistUOM distDif = value - T.distnC;
 
-                txtFcal_err.AppendText(value.ToStr(clsUOM.E_UOM.MM, 8) + " : " + T.distnC.ToStr(clsUOM.E_UOM.MM, 8) + " : " + distDif.ToStr(clsUOM.E_UOM.MM, 8) + "\r\n");
+                txtFcal_err.AppendText(value.ToStr(clsUOM.E_UOM.mm, 8) + " : " + T.distnC.ToStr(clsUOM.E_UOM.mm, 8) + " : " + distDif.ToStr(clsUOM.E_UOM.mm, 8) + "\r\n");
                 dmsA[0].CalConfirmL.Add(T);
 
 
@@ -165,7 +163,7 @@ namespace SelleLin
 
             // Set only after both passes finish, so an aborted run never sends the table.
             dmsA[0].sendNewCal = true;
-            return await FCal_confirm_cleanup(true);
+            return await closeCalibration(btn, stage, localName, true);
 
         }//calmove_()
     }//class

@@ -13,7 +13,7 @@ namespace SelleLin
     {
         /// <summary>
         /// Returns 1 when already running, -1 on a setup failure, otherwise the loop result; every
-        /// other exit goes through WiFiStartExit.
+        /// other exit goes through closeWithErrors.
         /// </summary>
         private async Task<int> WiFiStart(Button cntr)
         {
@@ -30,14 +30,14 @@ namespace SelleLin
             // Sensors are resolved from the WiFi scan's serial-to-IP table, so without a running
             // scan no slot can be filled.
             if (!clsCom.WifiOn)
-                return await WiFiStartExit(cntr, "WiFi Scan not running", -1);
+                return await closeWithErrors(cntr, "WiFi Scan not running", -1);
 
             TextBox[] txtSnR = new TextBox[] { txtWifi_SnR1, txtWifi_SnR2, txtWifi_SnR3, txtWifi_SnR4 };
             dmsA = new clsDMS[4];
             for (int i = 0; i < dmsA.Count(); i++)
             {
                 clsComConnect connect = new clsComConnect();
-                connect.comType = ComUtil.eComTypes.WiFi;
+                connect.comType = ComUtil.eComTypes.WIFI;
                 // An empty or unparsable serial box yields 0, which is then looked up like any
                 // other serial.
                 connect.IPdicVal = clsCom.SerialToIPdic(X_tagTxt.X_toInt(txtSnR[i], "", 0, int.MinValue, int.MaxValue));
@@ -51,7 +51,7 @@ namespace SelleLin
             }
 
             if (dmsA.All(e => e == null))
-                return await WiFiStartExit(cntr, "no WiFi sensors found", -1);
+                return await closeWithErrors(cntr, "no WiFi sensors found", -1);
 
             // One synchronous read of all slots; any present sensor that fails aborts the start,
             // so the loop never begins with a partial group.
@@ -59,11 +59,11 @@ namespace SelleLin
             for (int i = 0; i < dmsA.Length; i++)
             {
                 if (dmsA[i] != null && rtn[i].Status != 0)
-                    return await WiFiStartExit(cntr, "Module connect failed (init)", -1);
+                    return await closeWithErrors(cntr, "Module connect failed (init)", -1);
             }
 
             int rslt = await DMS_loop(cntr);
-            return await WiFiStartExit(cntr, "", rslt);
+            return await closeWithErrors(cntr, "", rslt);
         }
 
         private async Task<int> DMS_loop(Button cntr)
@@ -131,7 +131,7 @@ namespace SelleLin
                         found = true;
                 }
                 if (!found)
-                    return await LoopExit(cntr, "sensor group is null", -1);
+                    return await closeMaintenance(cntr, "sensor group is null", -1);
 
                 found = false;
                 for (int i = 0; i < G_lstHistoryRx.Length; i++)
@@ -290,7 +290,7 @@ namespace SelleLin
                 lastTab = tabcMain.SelectedTab;
             }
 
-            return await LoopExit(cntr, "", 0);
+            return await closeMaintenance(cntr, "", 0);
         }
 
         /// <summary>
@@ -314,7 +314,10 @@ namespace SelleLin
                 while (q.Count > 0)
                 {
                     if (q.TryDequeue(out string line))
+                    {
                         sb.Append(line + "\r\n");
+                        Qfile.SaveCnt++;
+                    }
                 }
 
                 string path = txt.Text;
@@ -324,6 +327,14 @@ namespace SelleLin
                     path = filePathAppendTS(path);
                 File.AppendAllText(path, sb.ToString());
             }
+        }
+
+        /// <summary>
+        /// The path with the date put into the file name: data.txt gives data_2024-05-31.txt.
+        /// </summary>
+        private static string filePathAppendTS(string path)
+        {
+            return Path.Combine(Path.GetDirectoryName(path) ?? "", Path.GetFileNameWithoutExtension(path) + "_" + DateTime.Now.ToString("yyyy-MM-dd") + Path.GetExtension(path));
         }
     }
 }

@@ -6,11 +6,6 @@ using System.Drawing;
 using System.Diagnostics.Eventing.Reader;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using System.Reflection.Metadata;
-using System.Runtime.InteropServices.JavaScript;
-using System.Runtime.Intrinsics.X86;
-using System.Runtime.Intrinsics.Arm;
-using System.Runtime.Intrinsics;
 using System.Runtime.Versioning;
 using System.Runtime.CompilerServices;
 using System.Runtime;
@@ -22,19 +17,74 @@ using System.Text.Json.Serialization.Metadata;
 using System.Text.Json.Serialization;
 using System.Text.Json;
 using System.Text.Unicode;
-using System.Threading.Channels;
 using System.Threading;
 using System.Timers;
-using static clsCom;
-using static clsConsole;
-using static SelleLin.TableauxViewpoint.Phil2TabX;
+using static SelleLin.clsCom;
 using Timer = System.Timers.Timer;
-using Color = Util.Colors;
-using Brush = Util.Brushes;
+using Color = SelleLin.Util.Colors;
 
 
 namespace SelleLin;
 public partial class frmDMS:Form {
+  // up to four sensors, one a row; dmsA[0] is also the F_Cal sensor
+  clsDMS[] dmsA = new clsDMS[4];
+  string strWiFiStart = "WiFiStart";
+  Button[] btnMainA;
+  CheckBox[] chkGraph_Rx;
+  Label[] lblDisplay_tareNx;
+  List<clsT> G_lstHistoryR1 = new List<clsT>();
+  List<clsT> G_lstHistoryR2 = new List<clsT>();
+  List<clsT> G_lstHistoryR3 = new List<clsT>();
+  List<clsT> G_lstHistoryR4 = new List<clsT>();
+  List<clsT>[] G_lstHistoryRx;
+  System.Windows.Forms.DataVisualization.Charting.Series[] G_serRx;
+  clsDMStoControl.clsTtolabel G_TtoLbl_Fcal = new clsDMStoControl.clsTtolabel();
+  clsDMStoControl.clsTtolabel G_TtoLbl_Admin = new clsDMStoControl.clsTtolabel();
+  clsDMStoControl.clsTtolabel[] G_TtoLbl_displayx = new clsDMStoControl.clsTtolabel[4];
+  clsDMStoControl.clsTtolabel[] G_TtoLbl_Graphx = new clsDMStoControl.clsTtolabel[4];
+  clsDMStoControl.clsConfigControl G_CtoCntr_Admin = new clsDMStoControl.clsConfigControl();
+  clsDMStoControl.clsConfigControl[] G_CtoCntr_Configx = new clsDMStoControl.clsConfigControl[4];
+  clsChart G_chtFcal;
+  clsChart G_chtCMS;
+  clsChart G_chtConfig;
+
+  public frmDMS() {
+    InitializeComponent();
+    btnMainA = [btnMain_WiFi,btnMain_Display,btnMain_Graph,btnMain_Config,btnMain_Admin,btnMain_Exit];
+    chkGraph_Rx = [chkGraph_R1,chkGraph_R2,chkGraph_R3,chkGraph_R4];
+    lblDisplay_tareNx = [lblDisplay_tareN1,lblDisplay_tareN2,lblDisplay_tareN3,lblDisplay_tareN4];
+    G_lstHistoryRx = [G_lstHistoryR1,G_lstHistoryR2,G_lstHistoryR3,G_lstHistoryR4];
+    G_serRx = [clsChart.TemplatePolar("R1",Color.Red),clsChart.TemplatePolar("R2",Color.Green),
+      clsChart.TemplatePolar("R3",Color.Blue),clsChart.TemplatePolar("R4",Color.Yellow)];
+    G_chtFcal = new clsChart(chtFCal);
+    G_chtCMS = new clsChart(chtCMS);
+    G_chtConfig = new clsChart(chtConfig);
+
+    // one display, graph and config set a row, found by the row's suffix
+    for(int i = 0;i < 4;i++) {
+      string suffix = (i + 1).ToString();
+      G_TtoLbl_displayx[i] = new clsDMStoControl.clsTtolabel();
+      G_TtoLbl_displayx[i].linkDisplayControls(tabDisplay,suffix);
+      G_TtoLbl_Graphx[i] = new clsDMStoControl.clsTtolabel();
+      G_TtoLbl_Graphx[i].linkDisplayControls(tabGraph,suffix);
+      G_CtoCntr_Configx[i] = new clsDMStoControl.clsConfigControl();
+      G_CtoCntr_Configx[i].linkConfigControls(tabConfig,suffix);
+      lblDisplay_tareNx[i].X_getTagLbl().BtnAvail = true;
+    }
+    // a click on a tare label offers Reset
+    lblDisplay_tareN0.X_getTagLbl().BtnAvail = true;
+
+    ComUtil.AddCmbBox(cmbFcal_com);
+    ComUtil.AddCmbBox(cmbFcal_stage);
+  } // frmDMS
+
+  private async void frmDMS_Load(object sender,EventArgs e) {
+    // the COM lists first, so that the defaults can select from them
+    await ComUtil.FindComsAsync();
+    getDefaults();
+    await FileSaveLoop(txtConfig_SaveDataFile,chkSaveData,Qfile.Q,chkConfig_SaveDataTS);
+  } // frmDMS_Load
+
 
   //#######################################
   private void getDefaults() {
@@ -162,7 +212,7 @@ public partial class frmDMS:Form {
     for(int x = 0;(x < 10) && !clsCom.WifiOn;x++)
       await Task.Delay(9);
     if(!clsCom.WifiOn)
-      ad("WiFi loop failed to start",-1);
+      closeWiFiScan("WiFi loop failed to start",-1);
 
     // This polls every 100 ms until the function state leaves Active. RSSI is refreshed only after
     // more than 2000 ms, so about every 2.1 s.
@@ -178,7 +228,7 @@ public partial class frmDMS:Form {
         sw.Restart();
       }
     } // while
-    return ad("",-1);
+    return closeWiFiScan("",-1);
   } // WiFiSensorScan
   private async void btnLoopStart_Click(object sender,EventArgs e) {
     await WiFiSensorScan();
@@ -216,7 +266,7 @@ public partial class frmDMS:Form {
 
     txtFcTerm.AppendText("\r\n");
     foreach(var val in query.lstSSID) {
-      txtAPscan.AppendText(val.SSID + "/" + val.BSSID + "/" + val.rssi.ToString() + "\r\n");
+      txtAPscan.AppendText(val.strSSID + "/" + val.strBSSID + "/" + val.sigStrength.ToString() + "\r\n");
     }
     btnComWiFiAPscan.X_Reset();
     // This handler runs synchronously, so it sets the state back to Inactive itself.
@@ -225,7 +275,7 @@ public partial class frmDMS:Form {
 
   //#######################################
   private async void btnWifiDMStest_Click(object sender,EventArgs e) {
-    await WiFiStart_loop(btnWifi_SensorStart);
+    await WiFiStart(btnWifi_SensorStart);
   }
 
   //#######################################
@@ -237,6 +287,31 @@ public partial class frmDMS:Form {
   private async void btnFcConnect_Click(object sender,EventArgs e) {
     await TermLoop(btnFcConnect);
   }
+  // terminal on the F_Cal COM port: received lines are appended to txtFcTerm, Enter sends its
+  // last line
+  async Task<bool> TermLoop(Button cntr) {
+    if(Apx.funcState()) return false;
+
+    cntr.X_BackColor(Color.Yellow);
+    clsCom com = new clsCom(cmbFcal_com);
+    if(!com.Open()) return closeTermLoop(com,cntr);
+    cntr.X_BackColor(Color.Green);
+
+    KeyEventHandler send = (s,e) => {
+      if(e.KeyCode != Keys.Enter) return;
+      e.SuppressKeyPress = true;
+      com.qTX.Enqueue(txtFcTerm.Lines.LastOrDefault() ?? "");
+      txtFcTerm.AppendText("\r\n");
+    };
+    txtFcTerm.KeyDown += send;
+    while(Apx.getFuncState() == Apx.E_FuncState.Running) {
+      await Task.Delay(20);
+      while(com.qRX.TryDequeue(out string rx))
+        txtFcTerm.AppendText(rx + "\r\n");
+    }
+    txtFcTerm.KeyDown -= send;
+    return closeTermLoop(com,cntr);
+  } // TermLoop
 
   //#######################################
   async Task<int> FcalConnect_loop(Button? cntr = null) {
@@ -251,7 +326,7 @@ public partial class frmDMS:Form {
     // The first sync must succeed before any controls are linked. Failure returns 1 here and 2
     // inside the loop.
     var res = await dmsA[0].Sync(false,false);
-    if(res.Status != 0) return ae("dms not responding",1);
+    if(res.Status != 0) return closeFcalConnect(cntr,TaskCM,"dms not responding",1);
     G_TtoLbl_Fcal = new clsDMStoControl.clsTtolabel();
     G_TtoLbl_Fcal.linkDisplayControls(tabF_Cal);
 
@@ -269,7 +344,7 @@ public partial class frmDMS:Form {
     do {
       //v003 - added cal move button
       if(btnFcal_test.X_Clicked())
-        TaskCM = Calmove(btnFcal_test);
+        TaskCM = calmove(btnFcal_test);
 
       cnt++;
       // This is passes per second since the loop began; for example, 50 passes in 2 s shows 25.
@@ -280,7 +355,7 @@ public partial class frmDMS:Form {
       // the controls are rebuilt from the device.
       CtoCntr.cntrToC(dmsA[0]);
       res = await dmsA[0].Sync(false,false);
-      if(res.Status != 0) return ae("dms not responding",2);
+      if(res.Status != 0) return closeFcalConnect(cntr,TaskCM,"dms not responding",2);
       if(res.CalsReloaded) {
         CtoCntr.init(dmsA[0]);
       }
@@ -293,7 +368,7 @@ public partial class frmDMS:Form {
       G_TtoLbl_Fcal.Ttocntr(dmsA[0]);
     } while(Apx.getFuncState() == Apx.E_FuncState.Active);
 
-    return ae("",0);
+    return closeFcalConnect(cntr,TaskCM,"",0);
   } // FcalConnect_loop
 
   private async void btnFcalConnect_Click(object sender,EventArgs e) {
@@ -367,6 +442,7 @@ public partial class frmDMS:Form {
       // If the file doesn't exist, create it
       if(!File.Exists(filePath))
         File.WriteAllText(filePath,"");
+      txtConfig_SaveDataFile.Text = filePath;
     }
   } // lblConfig_FileNameBrowse_Click
   private void btnTest_test1_Click(object sender,EventArgs e) {
