@@ -13,7 +13,7 @@ run_dir=${DEVICES_RUN:-/tmp/wdms-devices}
 case "${1:-}" in
   run)
     link=$2; dev=$3; shift 3
-    exec socat "PTY,link=$link,raw,echo=0" "EXEC:python3 -u $here/devices/$dev.py $*"
+    exec socat "PTY,link=$link,raw,echo=0" "EXEC:python3 -u $here/devices/$dev.py${*:+ $*}"
     ;;
   udp)
     ip=$2; serial=$3; shift 3

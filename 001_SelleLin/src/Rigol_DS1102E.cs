@@ -354,8 +354,10 @@ namespace SelleLin
             // before the data query.
             Com.qTX.Enqueue(":WAV:POIN:MODE?");
             await Com.qRX.X_dqTimed(1000);
+            Com.qRXraw.X_Clear();
             Com.qTX.Enqueue(":WAV:DATA?");
             Array.Clear(datab, 0, datab.Length);
+            if (!await WavBlockRead()) return false;
             for (int i = wavDataOffset; i < datab.Count(); i++)
             {
                 // Each byte is scaled so that 25 counts equal one division around a centre of 125,

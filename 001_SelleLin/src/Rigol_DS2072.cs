@@ -351,8 +351,10 @@ namespace SelleLin
             // step before the data query.
             Com.qTX.Enqueue(":WAV:STATus?");
             await Com.qRX.X_dqTimed(1000);
+            Com.qRXraw.X_Clear();
             Com.qTX.Enqueue(":WAV:DATA?");
             Array.Clear(datab, 0, datab.Length);
+            if (!await WavBlockRead()) return false;
             for (int i = wavDataOffset; i < datab.Count(); i++)
             {
                 // The sign is the opposite of the DS1102E: a byte above the centre of 125 maps to

@@ -236,6 +236,26 @@ namespace SelleLin
         #endregion
 
         /// <summary>
+        /// Reads the :WAV:DATA? block (datab.Length bytes, header first) from Com.qRXraw, waits for
+        /// the line end after it, then drops the lines its bytes made in qRX. false when the block
+        /// is not complete within msTO.
+        /// </summary>
+        protected async Task<bool> WavBlockRead(int msTO = 2000)
+        {
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            int n = 0;
+            while (n < datab.Length && sw.ElapsedMilliseconds < msTO)
+            {
+                if (Com.qRXraw.TryDequeue(out byte b)) datab[n++] = b;
+                else await Task.Delay(1);
+            }
+            while (Com.qRXraw.IsEmpty && sw.ElapsedMilliseconds < msTO) await Task.Delay(1);
+            await Task.Delay(20);
+            Com.qRX.X_Clear();
+            return n == datab.Length;
+        }
+
+        /// <summary>
         /// Reuses the connection settings held by the current Com object.
         /// </summary>
         public async Task<bool> Init()
