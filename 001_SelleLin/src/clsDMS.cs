@@ -60,7 +60,10 @@ namespace SelleLin
         public clsDMS(ComboBox cmb) { Com = new clsCom(cmb); }
         public clsDMS(clsComConnect connect) { Com = new clsCom(connect); }
 
-        public override string ToString() { return Com.ToString(); }
+        /// <summary>
+        /// The port's name, or for WiFi the sensor's serial and address.
+        /// </summary>
+        public override string ToString() { return Com.Connect.Name != "" ? Com.Connect.Name : Com.Connect.IPdicVal?.ToString() ?? ""; }
 
         /// <summary>
         /// One pass with the sensor. reload loads the config and tables again; noRead takes no

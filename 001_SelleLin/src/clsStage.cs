@@ -19,14 +19,16 @@ namespace SelleLin
         public int MoveTimeOut { get; set; } = 10000;
 
         /// <summary>
-        /// Opens the port chosen in cmb; true once the stage answers.
+        /// Opens the port chosen in cmb; true once the stage answers, else the port is closed.
         /// </summary>
         public async Task<bool> Init(ComboBox cmb, E_stageType type)
         {
             StageType = type;
             Com = new clsCom(cmb);
             if (!Com.Open()) return false;
-            return await Cmd("pos", 1000) != null;
+            if (await Cmd("pos", 1000) != null) return true;
+            Com.Close();
+            return false;
         }
 
         /// <summary>

@@ -1733,7 +1733,7 @@ namespace SelleLin
             // txtAdmin_gain
             // 
             txtAdmin_gain.Location = new Point(440, 129);
-            txtAdmin_gain.Name = "cmbAdmin_gain";
+            txtAdmin_gain.Name = "txtAdmin_gain";
             txtAdmin_gain.Size = new Size(150, 23);
             // 
             // label52
@@ -1746,7 +1746,7 @@ namespace SelleLin
             // txtAdmin_setTemp
             // 
             txtAdmin_setTemp.Location = new Point(440, 157);
-            txtAdmin_setTemp.Name = "cmbAdmin_setTemp";
+            txtAdmin_setTemp.Name = "txtAdmin_setTemp";
             txtAdmin_setTemp.Size = new Size(150, 23);
             // 
             // chtConfig
@@ -1986,7 +1986,7 @@ namespace SelleLin
             // txtFcal_gain
             // 
             txtFcal_gain.Location = new Point(230, 162);
-            txtFcal_gain.Name = "cmbFcal_gain";
+            txtFcal_gain.Name = "txtFcal_gain";
             txtFcal_gain.Size = new Size(150, 23);
             // 
             // label67
@@ -1999,7 +1999,7 @@ namespace SelleLin
             // txtFcal_setTemp
             // 
             txtFcal_setTemp.Location = new Point(230, 190);
-            txtFcal_setTemp.Name = "cmbFcal_setTemp";
+            txtFcal_setTemp.Name = "txtFcal_setTemp";
             txtFcal_setTemp.Size = new Size(150, 23);
             // 
             // label68

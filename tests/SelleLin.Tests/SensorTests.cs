@@ -1,0 +1,229 @@
+using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Xunit;
+using static SelleLin.Tests.Ui;
+
+namespace SelleLin.Tests
+{
+    /// <summary>
+    /// F_Cal connect and the WiFi sensor loop (issue 4), with the sensor stand-in.
+    /// </summary>
+    public class SensorTests
+    {
+        static double Num(Control c) { return double.Parse(c.Text, CultureInfo.InvariantCulture); }
+
+        [Fact]
+        public void Fcal_connect_reads_writes_and_closes()
+        {
+            using (Device.Serial("/dev/ttyUSB73", "wdms_sensor"))
+                Run(async () =>
+                {
+                    frmDMS f = await NewForm();
+                    Select(Get<ComboBox>(f, "cmbFcal_com"), "COM: /dev/ttyUSB73");
+                    Click(f, "btnFcalConnect");
+                    Label signal = Get<Label>(f, "lblFcal_signal");
+                    await Until(() => signal.Text != "0" && Num(signal) > 0, 8000, "first reading");
+                    clsDMS dms = Get<clsDMS[]>(f, "dmsA")[0];
+                    ComboBox cals = Get<ComboBox>(f, "cmbFcal_cals");
+                    Assert.Equal(new[] { "1: Diffuse Aluminum", "2: TBC White" }, cals.Items.Cast<object>().Select(o => o.ToString()));
+                    var cht = Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chtFCal");
+                    Assert.Equal(new[] { "Signal", "SNR" }, cht.Series.Select(s => s.Name));
+                    Assert.Equal(0.91, cht.Series[0].Points[0].YValues[0]);
+
+                    // each new reading reaches the labels, and lblStatus counts the passes
+                    int passes = int.Parse(Get<Label>(f, "lblStatus").Text.Split(':')[0]);
+                    await Until(() => int.Parse(Get<Label>(f, "lblStatus").Text.Split(':')[0]) > passes + 3, 5000, "passes counted");
+
+                    Select(Get<ComboBox>(f, "cmbFcal_avg"), "16");
+                    Select(Get<ComboBox>(f, "cmbFcal_uom"), "um");
+                    Get<TextBox>(f, "txtFcal_gain").Text = "60";
+                    Get<TextBox>(f, "txtFcal_setTemp").Text = "45";
+                    Select(cals, "2: TBC White");
+                    await Until(() => dms.C.avg.Val == 16 && dms.C.uom.Val == clsUOM.E_UOM.um && dms.C.gain.Val == 60
+                        && dms.C.setTemp.Val == 45 && dms.C.calTable.Val == 2, 8000, "config written and read back");
+                    await Until(() => cht.Series.Count == 2 && cht.Series[0].Points[0].YValues[0] == 0.95, 5000, "chosen table shown");
+                    // distances now come in um
+                    await Until(() => Num(Get<Label>(f, "lblFcal_distnC")) > 10, 5000, "distance in um");
+
+                    Click(f, "btnFcalConnect");
+                    await Until(() => dms.Com.openState == clsCom.E_OpenState.Closed, 5000, "port closed");
+                    Assert.Equal(Apx.E_FuncState.Stop, Apx.getFuncState("FcalConnect_loop"));
+                    Assert.Empty(Boxes);
+                });
+        }
+
+        [Fact]
+        public void Fcal_connect_without_an_answering_port_says_so()
+        {
+            using (Device.Mute("/dev/ttyUSB76"))
+                Run(async () =>
+                {
+                    frmDMS f = await NewForm();
+                    ComboBox com = Get<ComboBox>(f, "cmbFcal_com");
+                    com.SelectedIndex = -1;
+                    Click(f, "btnFcalConnect");
+                    await Until(() => Boxes.Contains("dms not responding") && Apx.getFuncState("FcalConnect_loop") == Apx.E_FuncState.Stop, 5000, "no port");
+
+                    Boxes.Clear();
+                    Select(com, "COM: /dev/ttyUSB76");
+                    Click(f, "btnFcalConnect");
+                    await Until(() => Boxes.Contains("dms not responding") && Apx.getFuncState("FcalConnect_loop") == Apx.E_FuncState.Stop, 5000, "mute port");
+                    Assert.StartsWith("COM: /dev/ttyUSB76: no config", Boxes[0]);
+                    Assert.Equal(clsCom.E_OpenState.Closed, Get<clsDMS[]>(f, "dmsA")[0].Com.openState);
+                });
+        }
+
+        /// <summary>
+        /// clsCom's own UDP loops below StartUdpQ (the scan can't find an address here), on RxPort.
+        /// </summary>
+        static async Task<UdpClient> StartUdpLoops()
+        {
+            clsCom.dicWiFiRx.Clear();
+            while (clsCom.WifiTx.TryDequeue(out _)) { }
+            clsCom.WifiOn = true;
+            UdpClient udp = new UdpClient(clsCom.RxPort);
+            BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Static;
+            _ = (Task<bool>)typeof(clsCom).GetMethod("UdpQ_RX_loop", bf).Invoke(null, new object[] { udp, null });
+            _ = (Task<bool>)typeof(clsCom).GetMethod("StartUdpQ_TX", bf).Invoke(null, new object[] { udp });
+            await Task.Delay(10);
+            return udp;
+        }
+
+        static async Task StopUdpLoops(UdpClient udp)
+        {
+            clsCom.WifiOn = false;
+            await Task.Delay(100);
+            udp.Close();
+        }
+
+        [Fact]
+        public void Sensor_loop_runs_every_tab_for_two_WiFi_sensors()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "wdms-loop-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (Device.Udp("127.0.0.2", 2001))
+            using (Device.Udp("127.0.0.3", 2003))
+                Run(async () =>
+                {
+                    UdpClient udp = await StartUdpLoops();
+                    try
+                    {
+                        frmDMS f = await NewForm();
+                        await Until(() => clsCom.SerialToIPdic(2001) != null && clsCom.SerialToIPdic(2003) != null, 8000, "sensors registered");
+                        Get<TextBox>(f, "txtWifi_SnR1").Text = "2001";
+                        Get<TextBox>(f, "txtWifi_SnR3").Text = "2003";
+                        Click(f, "btnWifi_SensorStart");
+                        clsDMS[] dmsA = null;
+                        await Until(() => (dmsA = Get<clsDMS[]>(f, "dmsA"))[0] != null && Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Running && dmsA[0].Tlast.signal > 0, 8000, "loop running");
+                        Assert.Null(dmsA[1]);
+                        Assert.Equal(IPAddress.Parse("127.0.0.3"), dmsA[2].Com.Connect.IPdicVal.IP);
+
+                        // Display: a row's values; its tare label zeroes tare, the all label every row
+                        Click(f, "btnMain_Display");
+                        await Until(() => Num(Get<Label>(f, "lblDisplay_signal1")) > 0 && Num(Get<Label>(f, "lblDisplay_signal3")) > 0, 5000, "rows shown");
+                        Assert.Equal(0, Num(Get<Label>(f, "lblDisplay_signal2")));
+                        Assert.True(dmsA[0].Tlast.tareN.Scalar > 0.3);
+                        await Tare(f, "lblDisplay_tareN1");
+                        await Until(() => Math.Abs(dmsA[0].Tlast.tareN.Scalar) < 0.2, 5000, "row 1 tared");
+                        Assert.True(dmsA[2].Tlast.tareN.Scalar > 0.3);
+                        await Tare(f, "lblDisplay_tareN0");
+                        await Until(() => Math.Abs(dmsA[2].Tlast.tareN.Scalar) < 0.2, 5000, "all tared");
+
+                        // Graph: tareN against angleX of the ticked rows; clear empties it
+                        var cht = Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chtCMS");
+                        Click(f, "btnMain_Graph");
+                        await Until(() => cht.Series.Count == 2 && cht.Series.All(s => s.Points.Count > 2), 5000, "graph");
+                        Assert.Equal(new[] { "R1", "R3" }, cht.Series.Select(s => s.Name));
+                        var p = cht.Series[0].Points.Last();
+                        Assert.Contains(Get<List<clsT>>(f, "G_lstHistoryR1"), t => t.angleX == p.XValue && t.tareN.Scalar == p.YValues[0]);
+                        Get<CheckBox>(f, "chkGraph_R3").Checked = false;
+                        await Until(() => cht.Series.Count == 1, 3000, "R3 unticked");
+                        Click(f, "btnGraph_clear");
+                        Assert.Empty(Get<List<clsT>>(f, "G_lstHistoryR1"));
+
+                        // Config: each row writes its sensor
+                        Click(f, "btnMain_Config");
+                        await Until(() => Get<ComboBox>(f, "cmbConfig_avg1").Items.Count > 0 && Get<ComboBox>(f, "cmbConfig_cals3").Items.Count == 2, 3000, "config rows");
+                        Select(Get<ComboBox>(f, "cmbConfig_avg1"), "32");
+                        Select(Get<ComboBox>(f, "cmbConfig_cals3"), "2: TBC White");
+                        Get<TextBox>(f, "txtConfig_gain3").Text = "70";
+                        Select(Get<ComboBox>(f, "cmbConfig_uom3"), "inch");
+                        Get<TextBox>(f, "txtConfig_setTemp1").Text = "30";
+                        await Until(() => dmsA[0].C.avg.Val == 32 && dmsA[0].C.setTemp.Val == 30 && dmsA[2].C.calTable.Val == 2
+                            && dmsA[2].C.gain.Val == 70 && dmsA[2].C.uom.Val == clsUOM.E_UOM.inch, 8000, "rows written");
+                        Assert.Equal(8, dmsA[2].C.avg.Val);
+
+                        // Admin: the chosen row with its config and cal chart
+                        Click(f, "btnMain_Admin");
+                        Get<ComboBox>(f, "cmbAdmin_rowSelect").SelectedIndex = 2;
+                        await Until(() => Get<TextBox>(f, "txtAdmin_gain").Text == "70" && Num(Get<Label>(f, "lblAdmin_signal")) > 0, 5000, "admin row");
+                        Assert.Equal(2, Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chtConfig").Series.Count);
+
+                        // Standby: stop and idle, and back
+                        Button start = Get<Button>(f, "btnWifi_SensorStart");
+                        Click(f, "btnWifi_Standby");
+                        await Until(() => dmsA[0].Standby && dmsA[2].Standby && start.BackColor == Util.Colors.Blue, 5000, "standby");
+                        Click(f, "btnWifi_Standby");
+                        await Until(() => !dmsA[0].Standby && start.BackColor == Util.Colors.Green, 5000, "back");
+
+                        // Save data: one header, then a line a pass
+                        Get<TextBox>(f, "txtConfig_SaveDataFile").Text = data;
+                        Get<CheckBox>(f, "chkConfig_FilterDataToFile").Checked = true;
+                        Get<CheckBox>(f, "chkSaveData").Checked = true;
+                        await Until(() => File.Exists(data) && File.ReadAllLines(data).Length > 3, 5000, "data saved");
+                        string[] lines = File.ReadAllLines(data).Where(l => l != "").ToArray();
+                        Assert.StartsWith("TimeStamp\trow\tsignal", lines[0]);
+                        Assert.Single(lines, l => l.StartsWith("TimeStamp"));
+                        string[] cols = lines[1].Split('\t');
+                        Assert.Equal(1 + 4 * 6 + 1, cols.Length);
+                        Assert.Equal("2", cols[7]);
+                        Assert.Equal("", cols[8]);
+                        Assert.True(double.Parse(cols[2], CultureInfo.InvariantCulture) > 0);
+
+                        // a second click ends the loop and closes every link
+                        Click(f, "btnWifi_SensorStart");
+                        await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Stop && dmsA[0].Com.openState == clsCom.E_OpenState.Closed, 5000, "loop ended");
+                        Assert.Equal(clsCom.E_OpenState.Closed, dmsA[2].Com.openState);
+                        Assert.False(Get<Button>(f, "btnMain_Graph").Enabled);
+                        Assert.Empty(Boxes);
+                    }
+                    finally { await StopUdpLoops(udp); }
+                });
+        }
+
+        /// <summary>A click on a tare label, then on the Reset button it offers.</summary>
+        static async Task Tare(frmDMS f, string label)
+        {
+            TableLayoutPanel tbl = Get<TableLayoutPanel>(f, "tblDisplay");
+            Click(f, label);
+            Button reset = null;
+            await Until(() => (reset = tbl.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Reset")) != null, 2000, "Reset offered");
+            reset.PerformClick();
+            await Until(() => !tbl.Controls.OfType<Button>().Any(), 4000, "label back");
+        }
+
+        [Fact]
+        public void Sensor_that_stops_answering_ends_the_start_with_its_errors()
+        {
+            Device sensor = Device.Udp("127.0.0.4", 2004);
+            Run(async () =>
+            {
+                UdpClient udp = await StartUdpLoops();
+                try
+                {
+                    frmDMS f = await NewForm();
+                    await Until(() => clsCom.SerialToIPdic(2004) != null, 8000, "sensor registered");
+                    sensor.Dispose();
+                    Get<TextBox>(f, "txtWifi_SnR2").Text = "2004";
+                    Click(f, "btnWifi_SensorStart");
+                    await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Stop, 8000, "start ended");
+                    Assert.Single(Boxes);
+                    Assert.StartsWith("Module connect failed (init)\r\n--\r\n2004 127.0.0.4: no config/", Boxes[0]);
+                    Assert.True(Get<Button>(f, "btnFcalConnect").Enabled);
+                }
+                finally { await StopUdpLoops(udp); }
+            });
+        }
+    }
+}
