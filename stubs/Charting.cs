@@ -150,14 +150,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
 
         // the range drawn: the zoomed view, else Minimum/Maximum, NaN limits taken from the data
-        internal double ViewMin, ViewMax;
+        private double dataMin = 0, dataMax = 1;
         internal void Fit(IEnumerable<double> values)
         {
             List<double> v = values.ToList();
-            ViewMin = !double.IsNaN(Minimum) ? Minimum : (v.Count > 0 ? v.Min() : 0);
-            ViewMax = !double.IsNaN(Maximum) ? Maximum : (v.Count > 0 ? v.Max() : 1);
-            if (ScaleView.IsZoomed) { ViewMin = ScaleView.Position; ViewMax = ScaleView.Position + ScaleView.Size; }
-            if (ViewMax <= ViewMin) ViewMax = ViewMin + 1;
+            dataMin = v.Count > 0 ? v.Min() : 0;
+            dataMax = v.Count > 0 ? v.Max() : 1;
+        }
+        internal double ViewMin => ScaleView.IsZoomed ? ScaleView.Position : !double.IsNaN(Minimum) ? Minimum : dataMin;
+        internal double ViewMax
+        {
+            get
+            {
+                double max = ScaleView.IsZoomed ? ScaleView.Position + ScaleView.Size : !double.IsNaN(Maximum) ? Maximum : dataMax;
+                return max > ViewMin ? max : ViewMin + 1;
+            }
         }
         internal float ToPixel(double v, int p0, int p1)
         {
