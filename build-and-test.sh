@@ -6,8 +6,15 @@ cd "$(dirname "$0")"
 dotnet build wDMS.slnx -nologo -v q
 export LD_PRELOAD="$PWD/stubs/bin/libwdms_shim.so" MONO_IOMAP=all
 run=(dotnet test tests/SelleLin.Tests --no-build -nologo --logger "console;verbosity=normal" "$@")
+log=$(mktemp)
+rc=0
 if [ -z "${DISPLAY:-}" ]; then
-  xvfb-run -a -s "-screen 0 1280x800x24" "${run[@]}"
+  xvfb-run -a -s "-screen 0 1280x800x24" "${run[@]}" 2>&1 | tee "$log" || rc=$?
 else
-  "${run[@]}"
+  "${run[@]}" 2>&1 | tee "$log" || rc=$?
 fi
+passed=$(grep -a -E '^\s+Passed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+failed=$(grep -a -E '^\s+Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' || echo 0)
+rm -f "$log"
+echo "$passed passed, $failed failed"
+exit $rc

@@ -148,6 +148,7 @@ namespace SelleLin.Tests
                 txt.Text = path;
                 save.Checked = true;
                 Assert.False(txt.Enabled);
+                while (Qfile.Q.TryDequeue(out _)) { }
                 int cnt = Qfile.SaveCnt;
                 Qfile.Q.Enqueue("line 1");
                 Qfile.Q.Enqueue("line 2");

@@ -180,6 +180,7 @@ namespace SelleLin.Tests
                         Assert.Equal("2", cols[7]);
                         Assert.Equal("", cols[8]);
                         Assert.True(double.Parse(cols[2], CultureInfo.InvariantCulture) > 0);
+                        Get<CheckBox>(f, "chkSaveData").Checked = false;
 
                         // a second click ends the loop and closes every link
                         Click(f, "btnWifi_SensorStart");
