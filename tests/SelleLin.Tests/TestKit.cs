@@ -59,15 +59,20 @@ namespace SelleLin.Tests
             if (err != null) throw new Exception("boxes: " + string.Join(" | ", Boxes), err);
         }
 
+        private static readonly HashSet<Form> answered = new HashSet<Form>();
+
         private static void AnswerDialogs()
         {
+            answered.RemoveWhere(f => f.IsDisposed);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 Type t = f.GetType();
+                bool first = answered.Add(f);
                 if (t.Name == "MessageBoxForm")
                 {
                     string text = (string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    Boxes.Add(text);
+                    // a box still open at the next tick is answered again, but recorded once
+                    if (first) Boxes.Add(text);
                     f.DialogResult = Answer(text);
                 }
                 else if (t.Name == "DialogForm")
@@ -151,6 +156,7 @@ namespace SelleLin.Tests
         private Device(string args, string link, string file = null)
         {
             Link = link;
+            if (link != null) File.Delete(link);
             p = Process.Start(new ProcessStartInfo(file ?? "bash", file != null ? args : Path.Combine(Root, "stubs", "devices.sh") + " " + args) { UseShellExecute = false });
             Stopwatch sw = Stopwatch.StartNew();
             while (link != null && !File.Exists(link) && sw.ElapsedMilliseconds < 5000) Thread.Sleep(20);
@@ -166,8 +172,9 @@ namespace SelleLin.Tests
 
         public void Dispose()
         {
-            try { p.Kill(); } catch (InvalidOperationException) { }
-            p.WaitForExit(2000);
+            // TERM, so that socat takes its pty link away
+            Process.Start(new ProcessStartInfo("kill", p.Id.ToString()) { UseShellExecute = false }).WaitForExit();
+            if (!p.WaitForExit(2000)) p.Kill();
             Stopwatch sw = Stopwatch.StartNew();
             while (Link != null && File.Exists(Link) && sw.ElapsedMilliseconds < 3000) Thread.Sleep(20);
         }

@@ -2004,63 +2004,63 @@ namespace SelleLin
             // 
             // label68
             // 
-            label68.Location = new Point(10, 233);
+            label68.Location = new Point(10, 268);
             label68.Name = "label68";
             label68.Text = "range";
             label68.AutoSize = true;
             // 
             // txtFcal_Range
             // 
-            txtFcal_Range.Location = new Point(70, 230);
+            txtFcal_Range.Location = new Point(70, 265);
             txtFcal_Range.Name = "txtFcal_Range";
             txtFcal_Range.Size = new Size(80, 23);
             txtFcal_Range.Text = "1";
             // 
             // label69
             // 
-            label69.Location = new Point(10, 261);
+            label69.Location = new Point(10, 296);
             label69.Name = "label69";
             label69.Text = "points";
             label69.AutoSize = true;
             // 
             // txtFcal_Pnts
             // 
-            txtFcal_Pnts.Location = new Point(70, 258);
+            txtFcal_Pnts.Location = new Point(70, 293);
             txtFcal_Pnts.Name = "txtFcal_Pnts";
             txtFcal_Pnts.Size = new Size(80, 23);
             txtFcal_Pnts.Text = "11";
             // 
             // label70
             // 
-            label70.Location = new Point(10, 289);
+            label70.Location = new Point(10, 324);
             label70.Name = "label70";
             label70.Text = "delay s";
             label70.AutoSize = true;
             // 
             // txtFcal_delay
             // 
-            txtFcal_delay.Location = new Point(70, 286);
+            txtFcal_delay.Location = new Point(70, 321);
             txtFcal_delay.Name = "txtFcal_delay";
             txtFcal_delay.Size = new Size(80, 23);
             txtFcal_delay.Text = "0.5";
             // 
             // label71
             // 
-            label71.Location = new Point(170, 233);
+            label71.Location = new Point(170, 268);
             label71.Name = "label71";
             label71.Text = "descr";
             label71.AutoSize = true;
             // 
             // txtFcal_Descr
             // 
-            txtFcal_Descr.Location = new Point(230, 230);
+            txtFcal_Descr.Location = new Point(230, 265);
             txtFcal_Descr.Name = "txtFcal_Descr";
             txtFcal_Descr.Size = new Size(150, 23);
             txtFcal_Descr.Text = "Diffuse Aluminum";
             // 
             // btnFcal_DA
             // 
-            btnFcal_DA.Location = new Point(230, 258);
+            btnFcal_DA.Location = new Point(230, 293);
             btnFcal_DA.Name = "btnFcal_DA";
             btnFcal_DA.Size = new Size(70, 28);
             btnFcal_DA.Text = "DA";
@@ -2069,7 +2069,7 @@ namespace SelleLin
             // 
             // btnFcal_TW
             // 
-            btnFcal_TW.Location = new Point(310, 258);
+            btnFcal_TW.Location = new Point(310, 293);
             btnFcal_TW.Name = "btnFcal_TW";
             btnFcal_TW.Size = new Size(70, 28);
             btnFcal_TW.Text = "TW";
@@ -2078,23 +2078,23 @@ namespace SelleLin
             // 
             // txtFcal_status
             // 
-            txtFcal_status.Location = new Point(10, 320);
+            txtFcal_status.Location = new Point(10, 355);
             txtFcal_status.Name = "txtFcal_status";
             txtFcal_status.Size = new Size(140, 23);
             txtFcal_status.ReadOnly = true;
             // 
             // txtFcal_sigSave
             // 
-            txtFcal_sigSave.Location = new Point(160, 320);
+            txtFcal_sigSave.Location = new Point(160, 355);
             txtFcal_sigSave.Name = "txtFcal_sigSave";
             txtFcal_sigSave.Size = new Size(220, 23);
             txtFcal_sigSave.ReadOnly = true;
             // 
             // txtFcal_err
             // 
-            txtFcal_err.Location = new Point(10, 350);
+            txtFcal_err.Location = new Point(10, 385);
             txtFcal_err.Name = "txtFcal_err";
-            txtFcal_err.Size = new Size(370, 170);
+            txtFcal_err.Size = new Size(370, 140);
             txtFcal_err.Multiline = true;
             txtFcal_err.ScrollBars = ScrollBars.Vertical;
             // 
