@@ -44,6 +44,8 @@ namespace SelleLin
             e.SuppressKeyPress = true;
             Form frm = txt.FindForm();
             if (frm != null) frm.ActiveControl = null;
+            // where the form keeps the focus on the box (Mono), its container takes it
+            if (txt.Focused) txt.Parent?.Focus();
         }
 
         /// <summary>

@@ -565,6 +565,8 @@ namespace SelleLin
 
         public bool Open()
         {
+            // A second Open first ends the running link, so that one read loop serves the port.
+            if (openState == E_OpenState.Open) { Close(); TqueByteRx?.Wait(200); }
             // Must be set to Open only after the port is ready, since the read loop stops once
             // openState is anything other than Open.
             openState = E_OpenState.Opening;

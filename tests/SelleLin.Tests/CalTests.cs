@@ -41,6 +41,7 @@ namespace SelleLin.Tests
                 {
                     frmDMS f = await Connected("/dev/ttyUSB75");
                     Answer = t => t == "Move to end point" ? DialogResult.Yes : DialogResult.OK;
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "calmove_");
                     Click(f, "btnFcal_test");
                     ComboBox cals = Get<ComboBox>(f, "cmbFcal_cals");
                     await Until(() => cals.Items.Cast<object>().Any(o => o.ToString() == "2: Test cal"), 30000, "new table reloaded");
@@ -78,6 +79,7 @@ namespace SelleLin.Tests
                     Button test = Get<Button>(f, "btnFcal_test");
                     Color idle = test.BackColor;
                     Answer = t => t == "Move to end point" ? DialogResult.Yes : DialogResult.Cancel;
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "calmove_");
                     Click(f, "btnFcal_test");
                     await Until(() => Boxes.Contains("Start Cal") && Apx.getFuncState("calmove_") == Apx.E_FuncState.Stop, 10000, "cancelled");
                     clsDMS dms = Get<clsDMS[]>(f, "dmsA")[0];
@@ -88,6 +90,7 @@ namespace SelleLin.Tests
 
                     Boxes.Clear();
                     Select(Get<ComboBox>(f, "cmbFcal_stage"), "COM: /dev/ttyUSB77");
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "calmove_");
                     Click(f, "btnFcal_test");
                     await Until(() => Apx.getFuncState("calmove_") == Apx.E_FuncState.Stop && test.BackColor == idle, 5000, "mute stage");
                     Assert.Empty(Boxes);

@@ -151,7 +151,7 @@ namespace SelleLin.Tests
         }
 
         [Fact]
-        public void ComUtil_fills_combos_keeps_rates_and_passes_datagrams()
+        public async Task ComUtil_fills_combos_keeps_rates_and_passes_datagrams()
         {
             using (Device.Serial("/dev/ttyUSB85", "meter"))
                 Run(async () =>
@@ -190,7 +190,8 @@ namespace SelleLin.Tests
                 Assert.Equal("ok", p.Str);
                 Assert.Equal(IPAddress.Parse("127.0.0.6"), p.IP);
                 ComUtil.clsWifi.WifiOn = false;
-                Assert.True(loop.Wait(3000) && loop.Result);
+                Assert.Same(loop, await Task.WhenAny(loop, Task.Delay(3000)));
+                Assert.True(await loop);
             }
         }
 

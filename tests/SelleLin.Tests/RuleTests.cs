@@ -149,9 +149,14 @@ namespace SelleLin.Tests
             Assert.Equal(0.5, d.Scalar, 9);
             clsUOM.DistUOM mm = 2.0;
             Assert.Equal("2000.000", mm.ToStr(clsUOM.E_UOM.um, 8));
-            ComboBox cmb = new ComboBox();
-            clsUOM.UOMenumLoadCombo(cmb);
-            Assert.Equal(new object[] { clsUOM.E_UOM.mm, clsUOM.E_UOM.um, clsUOM.E_UOM.inch }, cmb.Items.Cast<object>());
+            // controls only on the UI thread (Mono)
+            Ui.Run(async () =>
+            {
+                ComboBox cmb = new ComboBox();
+                clsUOM.UOMenumLoadCombo(cmb);
+                Assert.Equal(new object[] { clsUOM.E_UOM.mm, clsUOM.E_UOM.um, clsUOM.E_UOM.inch }, cmb.Items.Cast<object>());
+                await Task.Delay(1);
+            });
         }
 
         [Fact]
@@ -195,13 +200,17 @@ namespace SelleLin.Tests
             Assert.Equal(1, Util.SelectClosestIndex(new[] { 1.0, 2.0, 3.0 }, 2.0));
             Assert.Equal(-1, Util.SelectClosestIndex(new[] { 1.0, 2.0 }, 2.1));
 
-            Panel p = new Panel();
-            Panel inner = new Panel();
-            Label lbl = new Label { Name = "lblX_temp1" };
-            inner.Controls.Add(lbl);
-            p.Controls.Add(inner);
-            Assert.Same(lbl, Util.FindCntr(p, "lbl", "_temp1", null));
-            Assert.Same(inner, Util.FindCntr(p, "lbl", "_temp2", inner));
+            Ui.Run(async () =>
+            {
+                Panel p = new Panel();
+                Panel inner = new Panel();
+                Label lbl = new Label { Name = "lblX_temp1" };
+                inner.Controls.Add(lbl);
+                p.Controls.Add(inner);
+                Assert.Same(lbl, Util.FindCntr(p, "lbl", "_temp1", null));
+                Assert.Same(inner, Util.FindCntr(p, "lbl", "_temp2", inner));
+                await Task.Delay(1);
+            });
         }
     }
 }

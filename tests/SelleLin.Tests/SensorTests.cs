@@ -38,11 +38,12 @@ namespace SelleLin.Tests
 
                     Select(Get<ComboBox>(f, "cmbFcal_avg"), "16");
                     Select(Get<ComboBox>(f, "cmbFcal_uom"), "um");
-                    Get<TextBox>(f, "txtFcal_gain").Text = "60";
-                    Get<TextBox>(f, "txtFcal_setTemp").Text = "45";
+                    Type(Get<TextBox>(f, "txtFcal_gain"), "60");
+                    Type(Get<TextBox>(f, "txtFcal_setTemp"), "45");
                     Select(cals, "2: TBC White");
                     await Until(() => dms.C.avg.Val == 16 && dms.C.uom.Val == clsUOM.E_UOM.um && dms.C.gain.Val == 60
-                        && dms.C.setTemp.Val == 45 && dms.C.calTable.Val == 2, 8000, "config written and read back");
+                        && dms.C.setTemp.Val == 45 && dms.C.calTable.Val == 2, 8000, "config written and read back",
+                        () => $"{dms.C.avg.Val} {dms.C.uom.Val} {dms.C.gain.Val} {dms.C.setTemp.Val} {dms.C.calTable.Val}");
                     await Until(() => cht.Series.Count == 2 && cht.Series[0].Points[0].YValues[0] == 0.95, 5000, "chosen table shown");
                     // distances now come in um
                     await Until(() => Num(Get<Label>(f, "lblFcal_distnC")) > 10, 5000, "distance in um");
@@ -63,11 +64,14 @@ namespace SelleLin.Tests
                     frmDMS f = await NewForm();
                     ComboBox com = Get<ComboBox>(f, "cmbFcal_com");
                     com.SelectedIndex = -1;
+                    // Stop then comes from this run's end, after its message
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "FcalConnect_loop");
                     Click(f, "btnFcalConnect");
                     await Until(() => Boxes.Contains("dms not responding") && Apx.getFuncState("FcalConnect_loop") == Apx.E_FuncState.Stop, 5000, "no port");
 
                     Boxes.Clear();
                     Select(com, "COM: /dev/ttyUSB76");
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "FcalConnect_loop");
                     Click(f, "btnFcalConnect");
                     await Until(() => Boxes.Contains("dms not responding") && Apx.getFuncState("FcalConnect_loop") == Apx.E_FuncState.Stop, 5000, "mute port");
                     Assert.StartsWith("COM: /dev/ttyUSB76: no config", Boxes[0]);
@@ -147,11 +151,12 @@ namespace SelleLin.Tests
                         await Until(() => Get<ComboBox>(f, "cmbConfig_avg1").Items.Count > 0 && Get<ComboBox>(f, "cmbConfig_cals3").Items.Count == 2, 3000, "config rows");
                         Select(Get<ComboBox>(f, "cmbConfig_avg1"), "32");
                         Select(Get<ComboBox>(f, "cmbConfig_cals3"), "2: TBC White");
-                        Get<TextBox>(f, "txtConfig_gain3").Text = "70";
+                        Type(Get<TextBox>(f, "txtConfig_gain3"), "70");
                         Select(Get<ComboBox>(f, "cmbConfig_uom3"), "inch");
-                        Get<TextBox>(f, "txtConfig_setTemp1").Text = "30";
+                        Type(Get<TextBox>(f, "txtConfig_setTemp1"), "30");
                         await Until(() => dmsA[0].C.avg.Val == 32 && dmsA[0].C.setTemp.Val == 30 && dmsA[2].C.calTable.Val == 2
-                            && dmsA[2].C.gain.Val == 70 && dmsA[2].C.uom.Val == clsUOM.E_UOM.inch, 8000, "rows written");
+                            && dmsA[2].C.gain.Val == 70 && dmsA[2].C.uom.Val == clsUOM.E_UOM.inch, 8000, "rows written",
+                            () => $"{dmsA[0].C.avg.Val} {dmsA[0].C.setTemp.Val} {dmsA[2].C.calTable.Val} {dmsA[2].C.gain.Val} {dmsA[2].C.uom.Val}");
                         Assert.Equal(8, dmsA[2].C.avg.Val);
 
                         // Admin: the chosen row with its config and cal chart
@@ -193,6 +198,14 @@ namespace SelleLin.Tests
                 });
         }
 
+        /// <summary>A user's typing into a box, ended with Enter.</summary>
+        static void Type(TextBox txt, string text)
+        {
+            txt.Focus();
+            txt.Text = text;
+            Key(txt, Keys.Enter);
+        }
+
         /// <summary>A click on a tare label, then on the Reset button it offers.</summary>
         static async Task Tare(frmDMS f, string label)
         {
@@ -217,6 +230,7 @@ namespace SelleLin.Tests
                     await Until(() => clsCom.SerialToIPdic(2004) != null, 8000, "sensor registered");
                     sensor.Dispose();
                     Get<TextBox>(f, "txtWifi_SnR2").Text = "2004";
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "WiFiStart");
                     Click(f, "btnWifi_SensorStart");
                     await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Stop, 8000, "start ended");
                     Assert.Single(Boxes);

@@ -19,6 +19,7 @@ namespace SelleLin.Tests
         public static string FileAnswer { get; set; } = "";
 
         private static Control marshal;
+        private static readonly List<Exception> errors = new List<Exception>();
 
         /// <summary>
         /// Runs body on the one UI thread of the tests (Mono's WinForms marshals every await to
@@ -31,6 +32,12 @@ namespace SelleLin.Tests
                 ManualResetEventSlim ready = new ManualResetEventSlim();
                 Thread th = new Thread(() =>
                 {
+                    // Mono's X11 drawing of a window that is going away can throw inside WmPaint;
+                    // without a handler Mono then exits every loop. Other exceptions fail the test.
+                    Application.ThreadException += (s, e) =>
+                    {
+                        if (!(e.Exception.StackTrace ?? "").Contains("WmPaint")) errors.Add(e.Exception);
+                    };
                     marshal = new Control();
                     marshal.CreateControl();
                     System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer { Interval = 100 };
@@ -56,6 +63,8 @@ namespace SelleLin.Tests
                 done.Set();
             }));
             if (!done.Wait(timeoutMs)) throw new TimeoutException("UI test did not end; boxes: " + string.Join(" | ", Boxes));
+            if (err == null && errors.Count > 0) err = errors[0];
+            errors.Clear();
             if (err != null) throw new Exception("boxes: " + string.Join(" | ", Boxes), err);
         }
 
@@ -63,7 +72,6 @@ namespace SelleLin.Tests
 
         private static void AnswerDialogs()
         {
-            answered.RemoveWhere(f => f.IsDisposed);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 Type t = f.GetType();
@@ -71,8 +79,10 @@ namespace SelleLin.Tests
                 if (t.Name == "MessageBoxForm")
                 {
                     string text = (string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    // a box still open at the next tick is answered again, but recorded once
+                    // a box still open at the next tick is answered again (an answer given before
+                    // its modal loop ran is lost), but recorded once
                     if (first) Boxes.Add(text);
+                    f.DialogResult = DialogResult.None;
                     f.DialogResult = Answer(text);
                 }
                 else if (t.Name == "DialogForm")
@@ -88,13 +98,14 @@ namespace SelleLin.Tests
         /// <summary>
         /// Waits, with the message loop running, until cond holds; fails after timeoutMs.
         /// </summary>
-        public static async Task Until(Func<bool> cond, int timeoutMs = 10000, string what = "")
+        public static async Task Until(Func<bool> cond, int timeoutMs = 10000, string what = "", Func<string> state = null)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
+            // a box still open means this runs inside its modal loop: wait until it is gone
+            while (!cond() || Application.OpenForms.Cast<Form>().Any(f => f.Visible && (f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm")))
             {
                 if (sw.ElapsedMilliseconds > timeoutMs)
-                    throw new TimeoutException("condition not met: " + what + "; boxes: " + string.Join(" | ", Boxes));
+                    throw new TimeoutException("condition not met: " + what + " " + state?.Invoke() + "; boxes: " + string.Join(" | ", Boxes));
                 await Task.Delay(20);
             }
         }
