@@ -78,6 +78,23 @@ namespace SelleLin
             return double.TryParse(keyToValStr(key, words), NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : 0;
         }
 
+        /// <summary>
+        /// Sends cmd as a line on a serial link and gives the first line received that is word or
+        /// starts with word and a space; null when none comes within msTO ms.
+        /// </summary>
+        public static async Task<string> lineReply(clsCom com, string cmd, string word, int msTO)
+        {
+            com.qRX.X_Clear();
+            com.qTX.Enqueue(cmd);
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < msTO)
+            {
+                string line = (await com.qRX.X_dqTimed(msTO - (int)sw.ElapsedMilliseconds)).Trim();
+                if (line == word || line.StartsWith(word + " ")) return line;
+            }
+            return null;
+        }
+
         public static void swap<T>(ref T a, ref T b)
         {
             T t = a;

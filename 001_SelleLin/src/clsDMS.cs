@@ -197,24 +197,15 @@ namespace SelleLin
         /// </summary>
         private async Task<string> Cmd(string cmd, string word)
         {
-            bool wifi = Com.Connect.comType == ComUtil.eComTypes.WIFI;
-            if (wifi)
-            {
-                if (Com.Connect.IPdicVal == null) return null;
-                Com.Connect.IPdicVal.WiFiRxQ.X_Clear();
-                clsCom.WifiTx.Enqueue(new Packet(cmd, Com.Connect.IPdicVal.IP));
-            }
-            else
-            {
-                Com.qRX.X_Clear();
-                Com.qTX.Enqueue(cmd);
-            }
+            if (Com.Connect.comType != ComUtil.eComTypes.WIFI) return await Util.lineReply(Com, cmd, word, TimeOut);
+            clsCom.clsIPdic ip = Com.Connect.IPdicVal;
+            if (ip == null) return null;
+            ip.WiFiRxQ.X_Clear();
+            clsCom.WifiTx.Enqueue(new Packet(cmd, ip.IP));
             Stopwatch sw = Stopwatch.StartNew();
             while (sw.ElapsedMilliseconds < TimeOut)
             {
-                int left = TimeOut - (int)sw.ElapsedMilliseconds;
-                string line = wifi ? (await Com.Connect.IPdicVal.WiFiRxQ.X_dqTimed(left)).Str : await Com.qRX.X_dqTimed(left);
-                line = line.Trim();
+                string line = (await ip.WiFiRxQ.X_dqTimed(TimeOut - (int)sw.ElapsedMilliseconds)).Str.Trim();
                 if (line == word || line.StartsWith(word + " ")) return line;
             }
             return null;

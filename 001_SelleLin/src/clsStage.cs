@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Globalization;
 
 namespace SelleLin
@@ -62,16 +61,7 @@ namespace SelleLin
         private async Task<string> Cmd(string cmd, int timeOut)
         {
             if (Com.openState != clsCom.E_OpenState.Open) return null;
-            string word = cmd.Split(' ')[0];
-            Com.qRX.X_Clear();
-            Com.qTX.Enqueue(cmd);
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < timeOut)
-            {
-                string line = (await Com.qRX.X_dqTimed(timeOut - (int)sw.ElapsedMilliseconds)).Trim();
-                if (line == word || line.StartsWith(word + " ")) return line;
-            }
-            return null;
+            return await Util.lineReply(Com, cmd, cmd.Split(' ')[0], timeOut);
         }
     }
 }

@@ -29,6 +29,13 @@ namespace SelleLin.Tests
             return f;
         }
 
+        /// <summary>The second click on Connect, until the loop has closed the port.</summary>
+        static async Task Disconnect(frmDMS f)
+        {
+            Click(f, "btnFcalConnect");
+            await Until(() => Get<clsDMS[]>(f, "dmsA")[0].Com.openState == clsCom.E_OpenState.Closed, 5000, "disconnected");
+        }
+
         static string Pos(string file) { return File.ReadAllText(file).Trim(); }
 
         [Fact]
@@ -62,7 +69,7 @@ namespace SelleLin.Tests
                     Assert.Equal("0", Pos(pos));
                     Assert.True(cals.Enabled);
                     Assert.Equal(Get<Button>(f, "btnFcalConnect").BackColor, Util.Colors.Green);
-                    Click(f, "btnFcalConnect");
+                    await Disconnect(f);
                 });
         }
 
@@ -95,7 +102,7 @@ namespace SelleLin.Tests
                     await Until(() => Apx.getFuncState("calmove_") == Apx.E_FuncState.Stop && test.BackColor == idle, 5000, "mute stage");
                     Assert.Empty(Boxes);
                     Assert.Equal("TBC White", dms.CalTables[2].Descr);
-                    Click(f, "btnFcalConnect");
+                    await Disconnect(f);
                 });
         }
 

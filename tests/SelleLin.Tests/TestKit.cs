@@ -32,11 +32,12 @@ namespace SelleLin.Tests
                 ManualResetEventSlim ready = new ManualResetEventSlim();
                 Thread th = new Thread(() =>
                 {
-                    // Mono's X11 drawing of a window that is going away can throw inside WmPaint;
-                    // without a handler Mono then exits every loop. Other exceptions fail the test.
+                    // Mono's handling of a window that is going away can throw inside
+                    // System.Windows.Forms (painting, tab layout); without a handler Mono then exits
+                    // every loop. An exception that passes through SelleLin fails the test.
                     Application.ThreadException += (s, e) =>
                     {
-                        if (!(e.Exception.StackTrace ?? "").Contains("WmPaint")) errors.Add(e.Exception);
+                        if ((e.Exception.StackTrace ?? "").Contains("SelleLin")) errors.Add(e.Exception);
                     };
                     marshal = new Control();
                     marshal.CreateControl();
