@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
 """Stand-in for a wDMS distance sensor (a device, not rebuilt): answers the lines of
-shared/PROTOCOL.md from its own state (config, cal tables, distance).
+README.md's "Sensor and stage lines" from its own state (config, cal tables, distance).
 
 Serial: one line a command on stdin, replies on stdout (socat puts it on a pty).
-WiFi:   --udp IP binds IP:60123, announces itself with `ka` to the program (--host, port 60124)
-        once a second until asked getConfig, and answers every datagram to its sender.
+WiFi:   --udp IP binds IP:60123, sends `ka` to the program (--host, port 60124) once a second
+        whenever it has heard nothing for a second, and answers every datagram to its sender.
 The distance is the stage stand-in's position (--pos FILE, mm) when given, else a surface that
 moves with the angle, which turns by 15 degrees a reading."""
 import argparse, math, socket, sys, time
@@ -119,18 +119,18 @@ def main():
         return
     sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
     sock.bind((a.udp, 60123))
-    sock.settimeout(1.0)
-    known, last_ka = False, 0.0
+    sock.settimeout(0.1)
+    heard, last_ka = 0.0, 0.0
     while True:
-        if not known and time.time() - last_ka >= 1.0:
+        if time.time() - max(heard, last_ka) >= 1.0:
             sock.sendto(b'ka', (a.host, 60124))
             last_ka = time.time()
         try:
             data, addr = sock.recvfrom(4096)
         except socket.timeout:
             continue
+        heard = time.time()
         line = data.decode('ascii', 'replace').strip()
-        known = known or line.startswith('getConfig')
         r = s.answer(line)
         if r is not None:
             sock.sendto(r.encode('ascii'), addr)

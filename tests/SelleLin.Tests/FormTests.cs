@@ -116,6 +116,8 @@ namespace SelleLin.Tests
                 Click(f, "btnFcal_DA");
                 Assert.Equal("Diffuse Aluminum", Get<TextBox>(f, "txtFcal_Descr").Text);
 
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(StartupManager.RunKey))
+                    key.DeleteValue("wDMS", false);
                 Click(f, "btnTest_test1");
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(StartupManager.RunKey))
                     Assert.Equal(Application.ExecutablePath, key.GetValue("wDMS"));

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
@@ -80,16 +81,18 @@ namespace SelleLin.Tests
         }
 
         /// <summary>
-        /// clsCom's own UDP loops below StartUdpQ (the scan can't find an address here), on RxPort.
+        /// clsCom's own UDP loops below StartUdpQ (the scan can't find an address here), on RxPort,
+        /// handed the form's WiFiDataUpdate as StartUdpQ hands it.
         /// </summary>
-        static async Task<UdpClient> StartUdpLoops()
+        static async Task<UdpClient> StartUdpLoops(frmDMS f)
         {
             clsCom.dicWiFiRx.Clear();
             while (clsCom.WifiTx.TryDequeue(out _)) { }
             clsCom.WifiOn = true;
             UdpClient udp = new UdpClient(clsCom.RxPort);
             BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Static;
-            _ = (Task<bool>)typeof(clsCom).GetMethod("UdpQ_RX_loop", bf).Invoke(null, new object[] { udp, null });
+            Action update = (Action)Delegate.CreateDelegate(typeof(Action), f, typeof(frmDMS).GetMethod("WiFiDataUpdate", BindingFlags.NonPublic | BindingFlags.Instance));
+            _ = (Task<bool>)typeof(clsCom).GetMethod("UdpQ_RX_loop", bf).Invoke(null, new object[] { udp, update });
             _ = (Task<bool>)typeof(clsCom).GetMethod("StartUdpQ_TX", bf).Invoke(null, new object[] { udp });
             await Task.Delay(10);
             return udp;
@@ -103,30 +106,39 @@ namespace SelleLin.Tests
         }
 
         [Fact]
-        public void Sensor_loop_runs_every_tab_for_two_WiFi_sensors()
+        public void Sensor_loop_runs_every_tab_for_four_WiFi_sensors()
         {
             string data = Path.Combine(Path.GetTempPath(), "wdms-loop-" + Guid.NewGuid().ToString("N") + ".txt");
             using (Device.Udp("127.0.0.2", 2001))
-            using (Device.Udp("127.0.0.3", 2003))
+            using (Device.Udp("127.0.0.3", 2002))
+            using (Device.Udp("127.0.0.4", 2003))
                 Run(async () =>
                 {
-                    UdpClient udp = await StartUdpLoops();
+                    frmDMS f = await NewForm();
+                    for (int r = 1; r <= 4; r++) Get<TextBox>(f, "txtWifi_SnR" + r).Text = (2000 + r).ToString();
+                    UdpClient udp = await StartUdpLoops(f);
+                    Device fourth = null;
                     try
                     {
-                        frmDMS f = await NewForm();
-                        await Until(() => clsCom.SerialToIPdic(2001) != null && clsCom.SerialToIPdic(2003) != null, 8000, "sensors registered");
-                        Get<TextBox>(f, "txtWifi_SnR1").Text = "2001";
-                        Get<TextBox>(f, "txtWifi_SnR3").Text = "2003";
-                        Click(f, "btnWifi_SensorStart");
+                        // three known rows turn green with their IPs, and stay known while idle
+                        Func<bool> threeRows = () => Enumerable.Range(1, 3).All(r => Get<TextBox>(f, "txtWifi_SnR" + r).BackColor == Util.Colors.Green
+                            && Get<TextBox>(f, "txtWifi_IpR" + r).Text == "127.0.0." + (r + 1)) && Get<TextBox>(f, "txtWifi_IpR4").Text == "none";
+                        await Until(() => threeRows() && Get<Button>(f, "btnWifi_SensorStart").Enabled, 8000, "rows 1-3 known");
+                        // clsCom drops a sender silent for 10 s: an idle sensor keeps itself heard
+                        for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 11000; await Task.Delay(100))
+                            Assert.True(clsCom.dicWiFiRx.Values.All(v => (DateTime.Now - v.lastWiFiRx).TotalSeconds < 3), "a sensor went silent while idle");
+                        Assert.True(threeRows() && clsCom.dicWiFiRx.Count == 3, "a sensor was dropped while idle");
+                        Assert.NotEqual(Apx.E_FuncState.Running, Apx.getFuncState("WiFiStart"));
+
+                        // the fourth starts the loop by itself
+                        fourth = Device.Udp("127.0.0.5", 2004);
                         clsDMS[] dmsA = null;
-                        await Until(() => (dmsA = Get<clsDMS[]>(f, "dmsA"))[0] != null && Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Running && dmsA[0].Tlast.signal > 0, 8000, "loop running");
-                        Assert.Null(dmsA[1]);
-                        Assert.Equal(IPAddress.Parse("127.0.0.3"), dmsA[2].Com.Connect.IPdicVal.IP);
+                        await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Running && (dmsA = Get<clsDMS[]>(f, "dmsA")).All(d => d != null && d.Tlast.signal > 0), 8000, "loop running");
+                        Assert.Equal(IPAddress.Parse("127.0.0.5"), dmsA[3].Com.Connect.IPdicVal.IP);
 
                         // Display: a row's values; its tare label zeroes tare, the all label every row
                         Click(f, "btnMain_Display");
-                        await Until(() => Num(Get<Label>(f, "lblDisplay_signal1")) > 0 && Num(Get<Label>(f, "lblDisplay_signal3")) > 0, 5000, "rows shown");
-                        Assert.Equal(0, Num(Get<Label>(f, "lblDisplay_signal2")));
+                        await Until(() => Enumerable.Range(1, 4).All(r => Num(Get<Label>(f, "lblDisplay_signal" + r)) > 0), 5000, "rows shown");
                         Assert.True(dmsA[0].Tlast.tareN.Scalar > 0.3);
                         await Tare(f, "lblDisplay_tareN1");
                         await Until(() => Math.Abs(dmsA[0].Tlast.tareN.Scalar) < 0.2, 5000, "row 1 tared");
@@ -137,12 +149,12 @@ namespace SelleLin.Tests
                         // Graph: tareN against angleX of the ticked rows; clear empties it
                         var cht = Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chtCMS");
                         Click(f, "btnMain_Graph");
-                        await Until(() => cht.Series.Count == 2 && cht.Series.All(s => s.Points.Count > 2), 5000, "graph");
-                        Assert.Equal(new[] { "R1", "R3" }, cht.Series.Select(s => s.Name));
+                        await Until(() => cht.Series.Count == 4 && cht.Series.All(s => s.Points.Count > 2), 5000, "graph");
+                        Assert.Equal(new[] { "R1", "R2", "R3", "R4" }, cht.Series.Select(s => s.Name));
                         var p = cht.Series[0].Points.Last();
                         Assert.Contains(Get<List<clsT>>(f, "G_lstHistoryR1"), t => t.angleX == p.XValue && t.tareN.Scalar == p.YValues[0]);
                         Get<CheckBox>(f, "chkGraph_R3").Checked = false;
-                        await Until(() => cht.Series.Count == 1, 3000, "R3 unticked");
+                        await Until(() => cht.Series.Count == 3 && !cht.Series.Any(s => s.Name == "R3"), 3000, "R3 unticked");
                         Click(f, "btnGraph_clear");
                         Assert.Empty(Get<List<clsT>>(f, "G_lstHistoryR1"));
 
@@ -165,12 +177,16 @@ namespace SelleLin.Tests
                         await Until(() => Get<TextBox>(f, "txtAdmin_gain").Text == "70" && Num(Get<Label>(f, "lblAdmin_signal")) > 0, 5000, "admin row");
                         Assert.Equal(2, Get<System.Windows.Forms.DataVisualization.Charting.Chart>(f, "chtConfig").Series.Count);
 
-                        // Standby: stop and idle, and back
+                        // Standby: stop and idle, no reading meanwhile, and back
                         Button start = Get<Button>(f, "btnWifi_SensorStart");
                         Click(f, "btnWifi_Standby");
-                        await Until(() => dmsA[0].Standby && dmsA[2].Standby && start.BackColor == Util.Colors.Blue, 5000, "standby");
+                        await Until(() => dmsA.All(d => d.Standby) && start.BackColor == Util.Colors.Blue, 5000, "standby");
+                        clsT[] held = dmsA.Select(d => d.Tlast).ToArray();
+                        await Task.Delay(1500);
+                        Assert.Equal(held, dmsA.Select(d => d.Tlast));
                         Click(f, "btnWifi_Standby");
-                        await Until(() => !dmsA[0].Standby && start.BackColor == Util.Colors.Green, 5000, "back");
+                        await Until(() => dmsA.All(d => !d.Standby) && start.BackColor == Util.Colors.Green
+                            && Enumerable.Range(0, 4).All(i => dmsA[i].Tlast != held[i]), 5000, "readings again");
 
                         // Save data: one header, then a line a pass
                         Get<TextBox>(f, "txtConfig_SaveDataFile").Text = data;
@@ -182,19 +198,25 @@ namespace SelleLin.Tests
                         Assert.Single(lines, l => l.StartsWith("TimeStamp"));
                         string[] cols = lines[1].Split('\t');
                         Assert.Equal(1 + 4 * 6 + 1, cols.Length);
-                        Assert.Equal("2", cols[7]);
-                        Assert.Equal("", cols[8]);
-                        Assert.True(double.Parse(cols[2], CultureInfo.InvariantCulture) > 0);
+                        for (int r = 0; r < 4; r++)
+                        {
+                            Assert.Equal((r + 1).ToString(), cols[1 + 6 * r]);
+                            Assert.True(double.Parse(cols[2 + 6 * r], CultureInfo.InvariantCulture) > 0);
+                        }
                         Get<CheckBox>(f, "chkSaveData").Checked = false;
 
                         // a second click ends the loop and closes every link
                         Click(f, "btnWifi_SensorStart");
                         await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Stop && dmsA[0].Com.openState == clsCom.E_OpenState.Closed, 5000, "loop ended");
-                        Assert.Equal(clsCom.E_OpenState.Closed, dmsA[2].Com.openState);
+                        Assert.True(dmsA.All(d => d.Com.openState == clsCom.E_OpenState.Closed));
                         Assert.False(Get<Button>(f, "btnMain_Graph").Enabled);
                         Assert.Empty(Boxes);
                     }
-                    finally { await StopUdpLoops(udp); }
+                    finally
+                    {
+                        fourth?.Dispose();
+                        await StopUdpLoops(udp);
+                    }
                 });
         }
 
@@ -223,13 +245,13 @@ namespace SelleLin.Tests
             Device sensor = Device.Udp("127.0.0.4", 2004);
             Run(async () =>
             {
-                UdpClient udp = await StartUdpLoops();
+                frmDMS f = await NewForm();
+                Get<TextBox>(f, "txtWifi_SnR2").Text = "2004";
+                UdpClient udp = await StartUdpLoops(f);
                 try
                 {
-                    frmDMS f = await NewForm();
-                    await Until(() => clsCom.SerialToIPdic(2004) != null, 8000, "sensor registered");
+                    await Until(() => clsCom.SerialToIPdic(2004) != null && Get<Button>(f, "btnWifi_SensorStart").Enabled, 8000, "sensor registered");
                     sensor.Dispose();
-                    Get<TextBox>(f, "txtWifi_SnR2").Text = "2004";
                     Apx.setFuncState(Apx.E_FuncState.Inactive, "WiFiStart");
                     Click(f, "btnWifi_SensorStart");
                     await Until(() => Apx.getFuncState("WiFiStart") == Apx.E_FuncState.Stop, 8000, "start ended");
