@@ -8,7 +8,8 @@ namespace SelleLin
     /// One wDMS sensor on a serial port (Com.qTX/qRX) or over WiFi (clsCom.WifiTx and the sensor's
     /// Connect.IPdicVal.WiFiRxQ). Sync opens the link on its first call, loads the config and the
     /// cal tables, writes what was changed, sends a new table when asked and takes one reading.
-    /// The lines are those of PROTOCOL.md: a reply starts with the word of its command.
+    /// The lines are those of README.md, "Sensor and stage lines": a reply starts with the word of
+    /// its command.
     /// </summary>
     public class clsDMS
     {

@@ -4,7 +4,7 @@ namespace SelleLin
 {
     /// <summary>
     /// The motor stage of the calibration, on a serial port: home, move to a distance (mm) and
-    /// read the position back (the stage lines of PROTOCOL.md).
+    /// read the position back (the stage lines of README.md, "Sensor and stage lines").
     /// </summary>
     public class clsStage
     {

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the calibration motor stage (a device, not rebuilt): answers the stage lines of
-shared/PROTOCOL.md on stdin/stdout (socat puts it on a pty). The position (mm, 0 to 50) is
-written to --pos FILE, which the sensor stand-in reads as its distance. A move takes
+README.md's "Sensor and stage lines" on stdin/stdout (socat puts it on a pty). The position (mm,
+0 to 50) is written to --pos FILE, which the sensor stand-in reads as its distance. A move takes
 distance / --speed (mm/s) seconds."""
 import argparse, sys, time
 
