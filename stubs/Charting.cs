@@ -89,13 +89,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ca.AxisX.Fit(shown.SelectMany(s => s.Points.Select(p => p.XValue)));
             ca.AxisY.Fit(shown.Where(s => s.YAxisType == AxisType.Primary).SelectMany(s => s.Points.Select(p => p.YValues[0])));
             ca.AxisY2.Fit(shown.Where(s => s.YAxisType == AxisType.Secondary).SelectMany(s => s.Points.Select(p => p.YValues[0])));
-            using (Font f = new Font(FontFamily.GenericSansSerif, 7f))
-            {
-                g.DrawString(ca.AxisX.ViewMin.ToString("G4"), f, Brushes.Black, pa.Left, pa.Bottom + 2);
-                g.DrawString(ca.AxisX.ViewMax.ToString("G4"), f, Brushes.Black, pa.Right - 30, pa.Bottom + 2);
-                g.DrawString(ca.AxisY.ViewMax.ToString("G4"), f, Brushes.Black, 0, pa.Top);
-                g.DrawString(ca.AxisY.ViewMin.ToString("G4"), f, Brushes.Black, 0, pa.Bottom - 10);
-            }
+            // the control's own font: a FontFamily made at each paint is freed by the finalizer
+            // beside the UI thread's drawing, which crashes Mono
+            g.DrawString(ca.AxisX.ViewMin.ToString("G4"), Font, Brushes.Black, pa.Left, pa.Bottom + 2);
+            g.DrawString(ca.AxisX.ViewMax.ToString("G4"), Font, Brushes.Black, pa.Right - 30, pa.Bottom + 2);
+            g.DrawString(ca.AxisY.ViewMax.ToString("G4"), Font, Brushes.Black, 0, pa.Top);
+            g.DrawString(ca.AxisY.ViewMin.ToString("G4"), Font, Brushes.Black, 0, pa.Bottom - 10);
             g.SetClip(pa);
             foreach (Series s in shown)
             {

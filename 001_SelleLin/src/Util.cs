@@ -44,8 +44,8 @@ namespace SelleLin
             e.SuppressKeyPress = true;
             Form frm = txt.FindForm();
             if (frm != null) frm.ActiveControl = null;
-            // where the form keeps the focus on the box (Mono), its container takes it
-            if (txt.Focused) txt.Parent?.Focus();
+            // where the form keeps the box active (Mono), the next control in tab order takes the focus
+            if (frm != null && (txt.Focused || frm.ActiveControl == txt)) frm.SelectNextControl(txt, true, true, true, true);
         }
 
         /// <summary>
