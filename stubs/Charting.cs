@@ -100,11 +100,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 Axis ay = s.YAxisType == AxisType.Secondary ? ca.AxisY2 : ca.AxisY;
                 PointF[] pts = s.Points.Select(p => new PointF(ca.AxisX.ToPixel(p.XValue, pa.Left, pa.Right), ay.ToPixel(p.YValues[0], pa.Bottom, pa.Top))).ToArray();
+                // pen and brush freed here too, not by the finalizer
                 using (Pen pen = new Pen(s.Color, Math.Max(1, s.BorderWidth)))
+                using (SolidBrush dot = new SolidBrush(s.Color))
                 {
                     if (s.ChartType == SeriesChartType.Line && pts.Length > 1) g.DrawLines(pen, pts);
                     if (s.ChartType == SeriesChartType.Point || s.MarkerStyle != MarkerStyle.None)
-                        foreach (PointF p in pts) g.FillEllipse(new SolidBrush(s.Color), p.X - 2, p.Y - 2, 4, 4);
+                        foreach (PointF p in pts) g.FillEllipse(dot, p.X - 2, p.Y - 2, 4, 4);
                 }
             }
         }
