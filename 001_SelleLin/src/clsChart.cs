@@ -487,7 +487,9 @@ namespace SelleLin {
             string sY = MouseY.ToString("###,##0.000");
             
             lblPos.Text = "X:" + sX + "  Y:" + sY;
-            Cht.Focus(); // needed to draw cross lines
+            // needed to draw cross lines; Mono delivers moves to a disabled chart (under a message
+            // box) and its Focus then throws where Windows' gives false
+            if (Cht.CanFocus) Cht.Focus();
         }
         #endregion
 
