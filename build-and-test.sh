@@ -9,7 +9,9 @@ run=(dotnet test tests/SelleLin.Tests --no-build -nologo --logger "console;verbo
 log=$(mktemp)
 rc=0
 if [ -z "${DISPLAY:-}" ]; then
-  xvfb-run -a -s "-screen 0 1280x800x24" "${run[@]}" 2>&1 | tee "$log" || rc=$?
+  # -noreset: GDI+ opens and closes the first X connection at start-up; a server that resets when
+  # its last client leaves drops the WinForms connection made right after it
+  xvfb-run -a -s "-screen 0 1280x800x24 -noreset" "${run[@]}" 2>&1 | tee "$log" || rc=$?
 else
   "${run[@]}" 2>&1 | tee "$log" || rc=$?
 fi
