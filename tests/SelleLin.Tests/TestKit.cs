@@ -61,6 +61,10 @@ namespace SelleLin.Tests
                 try { await body(); }
                 catch (Exception ex) { err = ex; }
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                // Mono's message box leaves a bold Font to the finalizer, whose GdipDeleteFont
+                // beside the UI thread's text drawing corrupts the heap: free it while this waits
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 done.Set();
             }));
             if (!done.Wait(timeoutMs)) throw new TimeoutException("UI test did not end; boxes: " + string.Join(" | ", Boxes));
