@@ -73,16 +73,15 @@ namespace SelleLin
 
             var networks = ManagedNativeWifi.NativeWifi.EnumerateBssNetworks();
             rtn.lstSSID.Clear();
-            // lstSSID is filled only up to the connected network, because the loop stops at its
-            // match; entries that come after it are never listed.
+            // lstSSID lists every network seen; the first entry of the connected one gives its
+            // BSSID and interface.
             foreach (var network in networks)
             {
                 rtn.lstSSID.Add((network.Ssid.ToString(), network.Bssid.ToString(), network.SignalStrength));
-                if (network.Ssid.ToString() == rtn.strSSID)
+                if (network.Ssid.ToString() == rtn.strSSID && rtn.strBSSID == "")
                 {
                     rtn.strBSSID = network.Bssid.ToString();
                     rtn.netGuid = network.Interface.Id;
-                    break;
                 }
             }
 
@@ -338,31 +337,44 @@ namespace SelleLin
                                                                          //    for my command interface convenience
 
 
-                UdpClient Udp = new UdpClient(RxPort);
-
-                while (WifiOn)
+                UdpClient Udp = null;
+                try
                 {
-                    // incoming datagrams are drained first and read as ASCII, along with the
-                    // sender address and port, then put on WifiRx for other threads.
-                    while (Udp.Available > 0)
+                    Udp = new UdpClient(RxPort);
+                    // a packet may go to a broadcast address
+                    Udp.EnableBroadcast = true;
+
+                    while (WifiOn)
                     {
-                        UdpReceiveResult result = await Udp.ReceiveAsync();
-                        Packet t = new Packet { IP = result.RemoteEndPoint.Address, Port = result.RemoteEndPoint.Port, Str = Encoding.ASCII.GetString(result.Buffer) };
-                        WifiRx.Enqueue(t);
-                    }
-                    while (WifiTx.Count > 0)
-                    {
-                        if (WifiTx.TryDequeue(out Packet p))
+                        // incoming datagrams are drained first and read as ASCII, along with the
+                        // sender address and port, then put on WifiRx for other threads.
+                        while (Udp.Available > 0)
                         {
-                            // a packet queued with port 0 is sent to TxPort.
-                            if (p.Port == 0) p.Port = TxPort;
-                            IPEndPoint anyIP = new IPEndPoint(p.IP, p.Port);
-                            byte[] q = Encoding.ASCII.GetBytes(p.Str);
-                            Udp.Send(q, q.Length, anyIP);
+                            UdpReceiveResult result = await Udp.ReceiveAsync();
+                            Packet t = new Packet { IP = result.RemoteEndPoint.Address, Port = result.RemoteEndPoint.Port, Str = Encoding.ASCII.GetString(result.Buffer) };
+                            WifiRx.Enqueue(t);
                         }
+                        while (WifiTx.Count > 0)
+                        {
+                            if (WifiTx.TryDequeue(out Packet p))
+                            {
+                                // a packet queued with port 0 is sent to TxPort.
+                                if (p.Port == 0) p.Port = TxPort;
+                                IPEndPoint anyIP = new IPEndPoint(p.IP, p.Port);
+                                byte[] q = Encoding.ASCII.GetBytes(p.Str);
+                                Udp.Send(q, q.Length, anyIP);
+                            }
+                        }
+                        // the 10 ms wait keeps this polling loop from spinning the CPU between checks.
+                        await Task.Delay(10);
                     }
-                    // the 10 ms wait keeps this polling loop from spinning the CPU between checks.
-                    await Task.Delay(10);
+                }
+                finally
+                {
+                    // however the loop ends (stopped, a socket error, the port in use), the port
+                    // is freed and WifiOn cleared, so the link can be started again
+                    WifiOn = false;
+                    Udp?.Close();
                 }
                 return true;
             }
@@ -388,13 +400,13 @@ namespace SelleLin
         public clsComConnect(ComboBox cmb)
         {
             if (cmb == null) return;
-            Cmb = cmb;
             if (cmb.SelectedIndex >= 0 && cmb.SelectedItem != null)
             {
                 // takes the values of the box's current selection, so the new object starts with
                 // that port's settings.
                 Copy((clsComConnect)cmb.SelectedItem);
             }
+            Cmb = cmb;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using SelleLin;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -92,9 +93,8 @@ namespace SelleLin
             if (str == "AC") { coup = E_coupling.AC;}
             if (str == "GND") { coup = E_coupling.GND;}
 
-            // The cached value is kept in slot 0 whatever channel was queried. An unrecognised
-            // reply caches NoChange.
-            Coupling[0] = coup;
+            // The reply is cached in the channel's slot. An unrecognised reply caches NoChange.
+            Coupling[chToInt(ch) - 1] = coup;
             return coup;
         }
 
@@ -104,7 +104,7 @@ namespace SelleLin
             // This compares against the cache, so the command is skipped when the cache already
             // holds the requested coupling. An out-of-date cache can therefore hide a needed
             // change.
-            if (Coupling[0] == coup)
+            if (Coupling[chToInt(ch) - 1] == coup)
             {
                 return coup;
             }
@@ -165,12 +165,12 @@ namespace SelleLin
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
             // An unparsable or timed-out reply becomes 0.0 and is stored in the cache.
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
 
-            Vdiv[0] = ret;
+            Vdiv[chToInt(ch) - 1] = ret;
 
             return ret;
         }
@@ -179,7 +179,7 @@ namespace SelleLin
         public async override Task<double> Vdiv_set(Scope.E_CH ch, double vdiv)
         {
             // An exact double match with the cache skips the round trip.
-            if (Vdiv[0] == vdiv)
+            if (Vdiv[chToInt(ch) - 1] == vdiv)
             {
                 return vdiv;
             }
@@ -187,7 +187,7 @@ namespace SelleLin
 
             // The value is formatted with three decimals, so steps below 1 mV/div are rounded. For
             // example, 0.002 is sent as "0.002".
-            string sndstr = ":" + chTostr(ch) + ":SCAL " + vdiv.ToString("#0.000");
+            string sndstr = ":" + chTostr(ch) + ":SCAL " + vdiv.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -209,12 +209,12 @@ namespace SelleLin
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
 
-            Offset[0] = ret;
+            Offset[chToInt(ch) - 1] = ret;
 
             return ret;
         }
@@ -222,7 +222,7 @@ namespace SelleLin
         // offset設定
         public async override Task<double> Offset_set(Scope.E_CH ch, double offset)
         {
-            if (Offset[0] == offset)
+            if (Offset[chToInt(ch) - 1] == offset)
             {
                 return offset;
             }
@@ -230,7 +230,7 @@ namespace SelleLin
             change_flag = true;
 
             // Three-decimal formatting limits the offset resolution to 1 mV.
-            string sndstr = ":" + chTostr(ch) + ":OFFS " + offset.ToString("#0.000");
+            string sndstr = ":" + chTostr(ch) + ":OFFS " + offset.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -252,7 +252,7 @@ namespace SelleLin
             string sndstr = ":TRIG:EDGE:LEV?";
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
@@ -272,7 +272,7 @@ namespace SelleLin
             }
             change_flag = true;
 
-            string sndstr = ":TRIG:EDGE:LEV " + triglvl.ToString("#0.000");
+            string sndstr = ":TRIG:EDGE:LEV " + triglvl.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -310,7 +310,7 @@ namespace SelleLin
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
@@ -330,7 +330,7 @@ namespace SelleLin
             change_flag = true;
 
             // Nine decimals keep nanosecond steps. For example, 2e-9 is sent as "0.000000002".
-            string sndstr = ":TIM:SCAL " + sdiv.ToString("0.000000000");
+            string sndstr = ":TIM:SCAL " + sdiv.ToString("0.000000000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -355,7 +355,7 @@ namespace SelleLin
             Com.qTX.Enqueue(":WAV:POIN:MODE?");
             await Com.qRX.X_dqTimed(1000);
             Com.qRXraw.X_Clear();
-            Com.qTX.Enqueue(":WAV:DATA?");
+            Com.qTX.Enqueue(":WAV:DATA? " + chTostr(ch));
             Array.Clear(datab, 0, datab.Length);
             if (!await WavBlockRead()) return false;
             for (int i = wavDataOffset; i < datab.Count(); i++)
@@ -363,14 +363,14 @@ namespace SelleLin
                 // Each byte is scaled so that 25 counts equal one division around a centre of 125,
                 // and the result is inverted. Example: a byte of 100 with 1 V/div and offset 0
                 // gives 1.0 V.
-                double dat = (125 - datab[i]) * (this.Vdiv[0] / 25.0) - this.Offset[0];
+                double dat = (125 - datab[i]) * (this.Vdiv[chToInt(ch) - 1] / 25.0) - this.Offset[chToInt(ch) - 1];
                 this.data[i - wavDataOffset] = dat;
             }
 
             // This assumes 50 samples per horizontal division on this model.
             Sdelta = Sdiv / 50.0;
-            chartmax = Vdiv[0] * 4.0 - Offset[0];
-            chartmin = Vdiv[0] * -4.0 - Offset[0];
+            chartmax = Vdiv[chToInt(ch) - 1] * 4.0 - Offset[chToInt(ch) - 1];
+            chartmin = Vdiv[chToInt(ch) - 1] * -4.0 - Offset[chToInt(ch) - 1];
             return true;
         }
 
@@ -395,7 +395,7 @@ namespace SelleLin
             var str1 = (await Com.qRX.X_dqTimed(1000)).Trim();
             // Results that will not parse are stored as 0.0, so the caller cannot tell a failure
             // from a true zero.
-            if(!Double.TryParse(str1, out Meas_Vpp))
+            if(!Double.TryParse(str1, NumberStyles.Float, CultureInfo.InvariantCulture, out Meas_Vpp))
             {
                 Meas_Vpp = 0.0;
             }
@@ -403,7 +403,7 @@ namespace SelleLin
             sndstr = ":MEAS:FREQ?";
             Com.qTX.Enqueue(sndstr);
             var str2 = (await Com.qRX.X_dqTimed(1000)).Trim();
-            if (!Double.TryParse(str2, out Meas_Freq))
+            if (!Double.TryParse(str2, NumberStyles.Float, CultureInfo.InvariantCulture, out Meas_Freq))
             {
                 Meas_Freq = 0.0;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -91,9 +92,8 @@ namespace SelleLin
             if (str == "AC") { coup = E_coupling.AC; }
             if (str == "GND") { coup = E_coupling.GND; }
 
-            // The cached value is kept in slot 0 whatever channel was queried. An unrecognised
-            // reply caches NoChange.
-            Coupling[0] = coup;
+            // The reply is cached in the channel's slot. An unrecognised reply caches NoChange.
+            Coupling[chToInt(ch) - 1] = coup;
             return coup;
         }
 
@@ -102,7 +102,7 @@ namespace SelleLin
         {
             // This compares against the cache, so the command is skipped when the cache already
             // holds the requested coupling.
-            if (Coupling[0] == coup)
+            if (Coupling[chToInt(ch) - 1] == coup)
             {
                 return coup;
             }
@@ -161,12 +161,12 @@ namespace SelleLin
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
             // An unparsable or timed-out reply becomes 0.0 and is stored in the cache.
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
 
-            Vdiv[0] = ret;
+            Vdiv[chToInt(ch) - 1] = ret;
 
             return ret;
         }
@@ -175,14 +175,14 @@ namespace SelleLin
         public async override Task<double> Vdiv_set(Scope.E_CH ch, double vdiv)
         {
             // An exact double match with the cache skips the round trip.
-            if (Vdiv[0] == vdiv)
+            if (Vdiv[chToInt(ch) - 1] == vdiv)
             {
                 return vdiv;
             }
             change_flag = true;
 
             // The value is formatted with three decimals, so steps below 1 mV/div are rounded.
-            string sndstr = ":" + chTostr(ch) + ":SCAL " + vdiv.ToString("#0.000");
+            string sndstr = ":" + chTostr(ch) + ":SCAL " + vdiv.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -204,12 +204,12 @@ namespace SelleLin
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
 
-            Offset[0] = ret;
+            Offset[chToInt(ch) - 1] = ret;
 
             return ret;
         }
@@ -217,7 +217,7 @@ namespace SelleLin
         // offset設定
         public async override Task<double> Offset_set(Scope.E_CH ch, double offset)
         {
-            if (Offset[0] == offset)
+            if (Offset[chToInt(ch) - 1] == offset)
             {
                 return offset;
             }
@@ -225,7 +225,7 @@ namespace SelleLin
             change_flag = true;
 
             // Three-decimal formatting limits the offset resolution to 1 mV.
-            string sndstr = ":" + chTostr(ch) + ":OFFS " + offset.ToString("#0.000");
+            string sndstr = ":" + chTostr(ch) + ":OFFS " + offset.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -247,7 +247,7 @@ namespace SelleLin
             string sndstr = ":TRIG:EDGE:LEV?";
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
@@ -267,7 +267,7 @@ namespace SelleLin
             }
             change_flag = true;
 
-            string sndstr = ":TRIG:EDGE:LEV " + triglvl.ToString("#0.000");
+            string sndstr = ":TRIG:EDGE:LEV " + triglvl.ToString("#0.000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -305,7 +305,7 @@ namespace SelleLin
             Com.qTX.Enqueue(sndstr);
             var str = (await Com.qRX.X_dqTimed(1000)).Trim();
             double ret = 0.0;
-            if (!Double.TryParse(str, out ret))
+            if (!Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out ret))
             {
                 ret = 0.0;
             }
@@ -325,7 +325,7 @@ namespace SelleLin
             change_flag = true;
 
             // Nine decimals keep nanosecond steps. For example, 5e-9 is sent as "0.000000005".
-            string sndstr = ":TIM:SCAL " + sdiv.ToString("0.000000000");
+            string sndstr = ":TIM:SCAL " + sdiv.ToString("0.000000000", CultureInfo.InvariantCulture);
             Com.qTX.Enqueue(sndstr);
             Task.Delay(100).Wait();
 
@@ -345,6 +345,7 @@ namespace SelleLin
             await Task.Delay(100);
             Com.qTX.Enqueue(":RUN");
             Com.qTX.Enqueue(":WAV:MODE NORMal");
+            Com.qTX.Enqueue(":WAV:SOUR " + chTostr(ch));
             Com.qTX.Enqueue(":WAV:RESet");
             Com.qTX.Enqueue(":WAV:BEGin");
             // The status reply is read and discarded, which keeps the request/response queue in
@@ -360,7 +361,7 @@ namespace SelleLin
                 // The sign is the opposite of the DS1102E: a byte above the centre of 125 maps to
                 // a positive voltage, with 25 counts per division. Example: a byte of 150 with 0.5
                 // V/div and offset 0 gives 0.5 V.
-                double dat = (this.datab[i] - 125) * (this.Vdiv[0] / 25.0) - this.Offset[0];
+                double dat = (this.datab[i] - 125) * (this.Vdiv[chToInt(ch) - 1] / 25.0) - this.Offset[chToInt(ch) - 1];
                 this.data[i - wavDataOffset] = dat;
             }
 
@@ -369,8 +370,8 @@ namespace SelleLin
             Sdelta = Sdiv / 100.0;
             // Chart bounds span four divisions above and below centre, shifted by the channel
             // offset.
-            chartmax = Vdiv[0] * 4.0 - Offset[0];
-            chartmin = Vdiv[0] * -4.0 - Offset[0];
+            chartmax = Vdiv[chToInt(ch) - 1] * 4.0 - Offset[chToInt(ch) - 1];
+            chartmin = Vdiv[chToInt(ch) - 1] * -4.0 - Offset[chToInt(ch) - 1];
             return true;
         }
 
@@ -395,7 +396,7 @@ namespace SelleLin
             var str1 = (await Com.qRX.X_dqTimed(1000)).Trim();
             // Results that will not parse are stored as 0.0, so the caller cannot tell a failure
             // from a true zero.
-            if (!Double.TryParse(str1, out Meas_Vpp))
+            if (!Double.TryParse(str1, NumberStyles.Float, CultureInfo.InvariantCulture, out Meas_Vpp))
             {
                 Meas_Vpp = 0.0;
             }
@@ -403,7 +404,7 @@ namespace SelleLin
             sndstr = ":MEAS:FREQ?";
             Com.qTX.Enqueue(sndstr);
             var str2 = (await Com.qRX.X_dqTimed(1000)).Trim();
-            if (!Double.TryParse(str2, out Meas_Freq))
+            if (!Double.TryParse(str2, NumberStyles.Float, CultureInfo.InvariantCulture, out Meas_Freq))
             {
                 Meas_Freq = 0.0;
             }

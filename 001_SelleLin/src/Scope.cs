@@ -18,8 +18,7 @@ namespace SelleLin
         public double[] SdivAvail { get; set; } = Array.Empty<double>();  // sec / div
         public double[] VdivAvail { get; set; } = Array.Empty<double>();  // V / div
         /// <summary>
-        /// Index 0 is the only slot read or written by the shown getters and setters, whatever
-        /// channel is passed.
+        /// One slot a channel: CH1 is index 0, CH2 index 1.
         /// </summary>
         public double[] Vdiv { get; set; } = Array.Empty<double>();  // V / div
         public double[] Offset { get; set; } = Array.Empty<double>();  // offset
@@ -273,7 +272,7 @@ namespace SelleLin
             var sksk3 = await TrigLevel_get();
             var ssss = await Wav(Scope.E_CH.CH1);
             var ssss2 = await Measure_get();
-            return true;
+            return ssss && ssss2;
         }
 
         // Write all info to Scope

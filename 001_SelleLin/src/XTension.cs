@@ -200,9 +200,9 @@ public static class X_tagCmb { // for X_ functions to deal with tags when not av
     public static void X_enabled(this ComboBox c, bool enabled) { // similar to btn.Enabled
         TagCmb tag = c.X_getTagCmb(); // get tag
         if (!enabled) { // not enabled: overlay TextBox
-            // Each disable builds a new overlay and drops the reference to the previous one.
-            // Enable only removes the latest, so two disables without an enable between them leave
-            // the first overlay on the parent.
+            // Each disable builds a new overlay; the previous one is disposed (and so taken off
+            // the parent), so two disables in a row leave one overlay.
+            tag.TxtCover.Dispose();
             tag.TxtCover = new TextBox { // create overlay
                 Multiline = true,
                 Size = new Size(c.Width, c.Height),
@@ -217,8 +217,9 @@ public static class X_tagCmb { // for X_ functions to deal with tags when not av
             c.DroppedDown = false; // hide dropdown if open
         }
         else {
-            // Remove only detaches the overlay; the TextBox itself is not disposed.
+            // The overlay is detached and disposed, so each disable/enable cycle frees its window.
             c.Parent?.Controls.Remove(tag.TxtCover); // remove overlay, cmb functional again
+            tag.TxtCover.Dispose();
         }
     }
     private static void cmb_Click(object? sender, EventArgs e) { // default method for combobox click event

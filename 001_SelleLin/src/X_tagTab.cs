@@ -53,7 +53,8 @@ namespace SelleLin
                 MessageBox.Show("tab name not found:" + tabName);
                 return -1;
             }
-            if (chgTabs) tc.SelectedIndex = index;
+            // the page itself is selected: index counts hidden pages too
+            if (chgTabs) tc.SelectedTab = tt.TabA[index];
             return index;
         }
         /// <summary>

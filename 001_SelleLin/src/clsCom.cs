@@ -376,14 +376,29 @@ namespace SelleLin
             if (uiUpdate != null) uiUpdate();
             // Set before the loops start because both loops exit when WifiOn becomes false.
             WifiOn = true;
-            // Binds the local receive port; devices are addressed on TxPort.
-            UdpClient Udp = new UdpClient(RxPort);
-            if (uiUpdate != null) uiUpdate();
-            Task<bool> rx = UdpQ_RX_loop(Udp, uiUpdate);
-            Task<bool> tx = StartUdpQ_TX(Udp);
+            UdpClient Udp = null;
+            try
+            {
+                // Binds the local receive port; devices are addressed on TxPort.
+                Udp = new UdpClient(RxPort);
+                // the broadcast address (txtTest_Broadcast) is sent to as well
+                Udp.EnableBroadcast = true;
+                if (uiUpdate != null) uiUpdate();
+                Task<bool> rx = UdpQ_RX_loop(Udp, uiUpdate);
+                Task<bool> tx = StartUdpQ_TX(Udp);
 
-            await Task.WhenAll(rx, tx);
-            Udp.Close();
+                // a loop that ends on a socket error ends the other one too
+                await Task.WhenAny(rx, tx);
+                WifiOn = false;
+                await Task.WhenAll(rx, tx);
+            }
+            finally
+            {
+                // however the loops end (stopped, a socket error, the port in use), the socket is
+                // closed and WifiOn cleared, so the link can be started again
+                WifiOn = false;
+                Udp?.Close();
+            }
             Udp.Dispose();
             return true;
         }

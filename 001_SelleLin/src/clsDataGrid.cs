@@ -11,18 +11,19 @@ namespace SelleLin
 	{
 		public clsDataGrid(DataGridView dgv, clsCalTable ct, clsUOM.E_UOM uom, bool allowEdit = false, bool reloadDT = true)
 		{
-			// Tag is set before validation, so it is set even when the table fails ValidData and
-			// the grid is left unbound.
-			dgv.Tag = this;
+			// Tag is set only for a valid table, so a table that fails ValidData leaves the grid
+			// free for a later call with a valid one.
 			if (ct.ValidData(true, 24) == false) return;
+			dgv.Tag = this;
 			DataGridEdit(dgv, allowEdit);
-			DataGridEvents(dgv);
 			dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			if (reloadDT == true) dgv.DataSource = ct.toDT(uom);
 			else dgv.DataSource = ct.Dt;
 			// These lookups expect the bound table to have "Distance" and "Signal" columns.
 			dgv.Columns["Distance"].DefaultCellStyle.Format = "G6";
 			dgv.Columns["Signal"].DefaultCellStyle.Format = "N6";
+			// attached after binding, whose own row events are no user edit
+			DataGridEvents(dgv);
         }
 
 		/// <summary>
@@ -53,6 +54,8 @@ namespace SelleLin
 			var sc = dgv.SelectedCells;
 			if(sc == null || sc.Count == 0) return;
 			var row = dgv.SelectedCells[0].OwningRow;
+			// the uncommitted new row can't be removed
+			if (row.IsNewRow) return;
             dgv.Rows.Remove(row);
             UImodChanged = true;
         }
@@ -65,8 +68,8 @@ namespace SelleLin
 			dgv.UserAddedRow += dgv_UserChange;
 			dgv.RowsRemoved -= dgv_UserChange;
 			dgv.RowsRemoved += dgv_UserChange;
-			// RowValidated, RowStateChanged and RowsAdded fire during binding and selection as
-			// well, so UImodChanged can be set without any user change.
+			// RowValidated and RowStateChanged fire on selection as well, so UImodChanged can be
+			// set without any user change.
 			dgv.RowValidated -= dgv_UserChange;
 			dgv.RowValidated +=dgv_UserChange;
 			dgv.RowStateChanged -= dgv_UserChange;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelleLin {
@@ -84,7 +85,7 @@ namespace SelleLin {
             dVolt = 0;
             // A failed parse leaves 0. Readings outside ±100 V are also forced to 0, so 0 stands
             // for an error as well as a real zero.
-            double.TryParse(sVal.Trim(), out dVolt);
+            double.TryParse(sVal.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out dVolt);
             if (double.IsNaN(dVolt)) dVolt = 0;
             if (dVolt > 100.0 || dVolt < -100.0) dVolt = 0;
             return dVolt;
@@ -92,13 +93,13 @@ namespace SelleLin {
         private async Task<double> GetVoltMeterK2700(int ch) {
             Com.qRX.X_Clear();  // throw away accumulated responses
             // Function and route setup is resent only on a channel change. For example ch 3 sends
-            // "rout:close (@103)".
+            // "rout:close (@103)", ch 12 "rout:close (@112)".
             if (LastChannel != ch) {
                 Com.Write("format:elem read\r\n"); // set format
                 Com.Write("function 'volt:dc'\r\n"); // set function
                 Com.Write("volt:dc:nplc 5\r\n"); // set integration time
                 if (ch > 0) {
-                    Com.Write("rout:close (@10" + ch.ToString("0") + ")\r\n");
+                    Com.Write("rout:close (@1" + ch.ToString("00") + ")\r\n");
                     // The route command gives no reply, so it waits 300 ms before reading the
                     // error queue.
                     await Task.Delay(300);
@@ -113,7 +114,7 @@ namespace SelleLin {
             Com.Write("read?\r\n");
             var data = (await Com.qRX.X_dqTimed(1000)).Trim();  // wait for measurement value
             double d;
-            double.TryParse(data, out d);
+            double.TryParse(data, NumberStyles.Float, CultureInfo.InvariantCulture, out d);
             if (double.IsNaN(d)) d = 0;
             if (d > 100.0 || d < -100.0) d = 0;
             LastChannel = ch;
@@ -192,7 +193,7 @@ namespace SelleLin {
                 Com.qTX.Enqueue("function 'volt:dc'\r\n"); // set function
                 Com.qTX.Enqueue("volt:dc:nplc 5\r\n"); // set integration time
                 if (ch > 0) {
-                    Com.qTX.Enqueue("rout:close (@10" + ch.ToString("0") + ")\r\n");
+                    Com.qTX.Enqueue("rout:close (@1" + ch.ToString("00") + ")\r\n");
                     // Blocking wait inside an async method; the thread is held for 300 ms.
                     Task.Delay(300).Wait(); // no response here, must go blind
                     Com.qRX.X_Clear();  // throw away accumulated responses
@@ -209,7 +210,7 @@ namespace SelleLin {
             Com.qTX.Enqueue("read?\r\n");
             var data = (await Com.qRX.X_dqTimed(1000)).Trim();  // wait for measurement value
             double d;
-            double.TryParse(data, out d);
+            double.TryParse(data, NumberStyles.Float, CultureInfo.InvariantCulture, out d);
             if (double.IsNaN(d)) d = 0;
             if (d > 100.0 || d < -100.0) d = 0;
             LastChannel = ch;
@@ -247,7 +248,7 @@ namespace SelleLin {
             Com.qTX.Enqueue("read?");                 // trigger measurement
             var sVal = (await Com.qRX.X_dqTimed(1000)).Trim();  // wait for measurement value
             dVolt = 0;
-            double.TryParse(sVal, out dVolt);
+            double.TryParse(sVal, NumberStyles.Float, CultureInfo.InvariantCulture, out dVolt);
             if (double.IsNaN(dVolt)) dVolt = 0;
             if (dVolt > 100.0 || dVolt < -100.0) dVolt = 0;
             LastChannel = ch;       // ignore channel

@@ -29,6 +29,8 @@ namespace SelleLin.Tests
                 {
                     Scope wrong = Scope.GetSubObj(type);
                     Assert.False(await wrong.Init(Port("/dev/ttyUSB81")));
+                    // the DS1102E's block is shorter than the DS2072's: that read fails
+                    if (type == "Rigol_2072") Assert.False(await wrong.Full_Read());
                     wrong.Com.Close();
 
                     Scope s = Scope.GetSubObj(type);
@@ -68,8 +70,21 @@ namespace SelleLin.Tests
                     Assert.Equal(-0.5, s.data.Min(), 1);
                     Assert.Equal(1.0, await s.Vdiv_get(Scope.E_CH.CH1));
                     Assert.Equal(4.0, s.chartmax);
+
+                    // each channel keeps its own settings, and its waveform is its own: 1 V peak
+                    // to peak on CH2
+                    Assert.Equal(Scope.E_coupling.AC, await s.Coupling_set(Scope.E_CH.CH2, Scope.E_coupling.AC));
+                    Assert.Equal(0.2, await s.Vdiv_set(Scope.E_CH.CH2, 0.2));
+                    Assert.Equal(0.1, await s.Offset_set(Scope.E_CH.CH2, 0.1));
+                    await s.Full_Write(Scope.E_CH.CH1, Scope.E_coupling.AC, 0.001, 0.2, 0.1, 0);
+                    Assert.Equal(Scope.E_coupling.AC, await s.Coupling_get(Scope.E_CH.CH1));
+                    Assert.Equal(0.2, await s.Vdiv_get(Scope.E_CH.CH1));
+                    Assert.Equal(0.1, await s.Offset_get(Scope.E_CH.CH1));
+                    Assert.True(await s.Wav(Scope.E_CH.CH2));
+                    Assert.Equal(0.5, s.data.Max(), 1);
+                    Assert.Empty(Boxes.Skip(1));
                     s.Com.Close();
-                });
+                }, culture: "de-DE");
         }
 
         [Fact]
@@ -87,6 +102,7 @@ namespace SelleLin.Tests
                     clsDMM k = new clsDMM();
                     Assert.True(await k.Init(port, type));
                     Assert.Equal(0.3, await k.GetVoltMeter(3), 6);
+                    Assert.Equal(1.2, await k.GetVoltMeter(12), 6);
                     Assert.Equal(0, await k.GetVoltMeter(25));
                     Assert.Equal(new[] { "error: channel not available" }, Boxes);
                     k.Com.Close();
@@ -104,6 +120,7 @@ namespace SelleLin.Tests
                     port.SelectedIndex = 0;
                     Assert.True(await k2.Init(port));
                     Assert.Equal(0.7, await k2.GetVoltMeter(7), 6);
+                    Assert.Equal(1.1, await k2.GetVoltMeter(11), 6);
                     Assert.Equal(0, await k2.GetVoltMeter(30));
                     Assert.Single(Boxes);
                     k2.Com.Close();
@@ -113,7 +130,7 @@ namespace SelleLin.Tests
                     Assert.Equal(2.5, await s2.GetVoltMeter(1), 6);
                     Assert.False(await new SDM3055().Init(Port("/dev/ttyUSB82")));
                     s2.Com.Close();
-                });
+                }, culture: "de-DE");
         }
 
         [Fact]
@@ -193,6 +210,8 @@ namespace SelleLin.Tests
                 Assert.Same(loop, await Task.WhenAny(loop, Task.Delay(3000)));
                 Assert.True(await loop);
             }
+            // the stopped loop has freed its port
+            Assert.DoesNotContain(":" + ComUtil.clsWifi.RxPort.ToString("X4") + " ", File.ReadAllText("/proc/net/udp"));
         }
 
         [Fact]
@@ -206,6 +225,7 @@ namespace SelleLin.Tests
                 form.Show();
                 clsCalTable tbl = new clsCalTable { Slot = 1, Pnts = new List<(clsUOM.DistUOM, double, int)> { (0.0, 0.91, 40), (0.5, 0.62, 41), (1.0, 0.43, 41) } };
                 clsDataGrid grid = clsDataGrid.getClsDataGrid(dgv, tbl, clsUOM.E_UOM.um, true);
+                Assert.False(grid.UImodChanged);
                 Assert.Same(grid, clsDataGrid.getClsDataGrid(dgv, null, clsUOM.E_UOM.mm));
                 Assert.Equal(500.0, (double)((System.Data.DataTable)dgv.DataSource).Rows[1]["Distance"]);
                 Assert.Equal("G6", dgv.Columns["Distance"].DefaultCellStyle.Format);
@@ -222,11 +242,19 @@ namespace SelleLin.Tests
                 grid.DeleteRow(dgv);
                 Assert.True(grid.UImodChanged);
                 Assert.Equal(2, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // the empty new row stays
+                dgv.ClearSelection();
+                dgv.Rows[2].Cells[0].Selected = true;
+                grid.DeleteRow(dgv);
+                Assert.Equal(3, dgv.Rows.Count);
 
+                // a table that fails validation leaves the grid unbound, for a valid one later
                 DataGridView empty = new DataGridView();
-                new clsDataGrid(empty, new clsCalTable { Slot = 1 }, clsUOM.E_UOM.mm);
+                form.Controls.Add(empty);
+                clsDataGrid.getClsDataGrid(empty, new clsCalTable { Slot = 1 }, clsUOM.E_UOM.mm);
                 Assert.Null(empty.DataSource);
-                Assert.NotNull(empty.Tag);
+                clsDataGrid.getClsDataGrid(empty, tbl, clsUOM.E_UOM.mm);
+                Assert.NotNull(empty.DataSource);
             });
         }
 
@@ -252,6 +280,22 @@ namespace SelleLin.Tests
                 Assert.Equal(1, tc.X_findPageIndex("tabGraph", false));
                 Assert.True(tc.X_tabStatus("Graph", true));
                 Assert.Equal(new[] { "WiFi", "Graph", "Admin" }, tc.TabPages.Cast<TabPage>().Select(p => p.Text));
+                // with a page hidden, a lookup selects that page, and a hidden last page comes back
+                tc.X_tabStatus("Graph", false);
+                tc.X_findPageIndex("Admin");
+                Assert.Same(tc.TabPages[1], tc.SelectedTab);
+                Assert.Equal("Admin", tc.SelectedTab.Text);
+                tc.X_tabStatus("Admin", false);
+                Assert.True(tc.X_tabStatus("Admin", true));
+                tc.X_tabStatus("Graph", true);
+                Assert.Equal(new[] { "WiFi", "Graph", "Admin" }, tc.TabPages.Cast<TabPage>().Select(p => p.Text));
+                // a combo disabled twice is left with no overlay once enabled
+                ComboBox cmb = new ComboBox();
+                form.Controls.Add(cmb);
+                cmb.X_enabled(false);
+                cmb.X_enabled(false);
+                cmb.X_enabled(true);
+                Assert.Empty(form.Controls.OfType<TextBox>());
                 tc.X_pageControlsEnable("Admin", false);
                 Assert.False(btnInPage.Enabled);
                 Assert.Equal(-1, tc.X_findPageIndex("Nope"));

@@ -23,9 +23,10 @@ namespace SelleLin.Tests
 
         /// <summary>
         /// Runs body on the one UI thread of the tests (Mono's WinForms marshals every await to
-        /// the first thread that had a message loop). The forms it leaves open are disposed.
+        /// the first thread that had a message loop). The forms it leaves open are disposed. With a
+        /// culture, body runs in it (the UI thread's own is put back after).
         /// </summary>
-        public static void Run(Func<Task> body, int timeoutMs = 90000)
+        public static void Run(Func<Task> body, int timeoutMs = 90000, string culture = null)
         {
             if (marshal == null)
             {
@@ -58,8 +59,11 @@ namespace SelleLin.Tests
             Answer = t => DialogResult.OK;
             marshal.BeginInvoke(new Action(async () =>
             {
+                System.Globalization.CultureInfo own = Thread.CurrentThread.CurrentCulture;
+                if (culture != null) Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
                 try { await body(); }
                 catch (Exception ex) { err = ex; }
+                Thread.CurrentThread.CurrentCulture = own;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                 // Mono's message box leaves a bold Font to the finalizer, whose GdipDeleteFont
                 // beside the UI thread's text drawing corrupts the heap: free it while this waits
