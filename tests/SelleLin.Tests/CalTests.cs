@@ -55,6 +55,7 @@ namespace SelleLin.Tests
                     Assert.Equal(new[] { "Move to end point", "Start Cal" }, Boxes);
 
                     clsDMS dms = Get<clsDMS[]>(f, "dmsA")[0];
+                    Assert.Same(Get<ComboBox>(f, "cmbFcal_com"), dms.Com.Connect.Cmb);
                     clsCalTable tbl = dms.CalTables[2];
                     Assert.Equal(4, tbl.Pnts.Count);
                     for (int i = 0; i < 4; i++) Assert.Equal(i / 3.0, tbl.Pnts[i].Dist.ToDbl(clsUOM.E_UOM.mm), 3);
@@ -102,7 +103,21 @@ namespace SelleLin.Tests
                     await Until(() => Apx.getFuncState("calmove_") == Apx.E_FuncState.Stop && test.BackColor == idle, 5000, "mute stage");
                     Assert.Empty(Boxes);
                     Assert.Equal("TBC White", dms.CalTables[2].Descr);
-                    await Disconnect(f);
+
+                    // Connect clicked again during a run: the connection closes and the run stops
+                    // at the next point, with nothing sent
+                    Boxes.Clear();
+                    Select(Get<ComboBox>(f, "cmbFcal_stage"), "COM: /dev/ttyUSB75");
+                    Answer = t => t == "Move to end point" ? DialogResult.No : DialogResult.OK;
+                    Apx.setFuncState(Apx.E_FuncState.Inactive, "calmove_");
+                    Click(f, "btnFcal_test");
+                    await Until(() => Get<TextBox>(f, "txtFcal_status").Text == "cal:0", 10000, "run started");
+                    Click(f, "btnFcalConnect");
+                    await Until(() => Apx.getFuncState("calmove_") == Apx.E_FuncState.Stop && test.BackColor == idle, 10000, "run stopped");
+                    Assert.All(Boxes.Skip(2), b => Assert.Equal("getTcalReq: false", b));
+                    Assert.Equal(Apx.E_FuncState.Stop, Apx.getFuncState("FcalConnect_loop"));
+                    Assert.Equal(clsCom.E_OpenState.Closed, dms.Com.openState);
+                    Assert.Equal("TBC White", dms.CalTables[2].Descr);
                 });
         }
 

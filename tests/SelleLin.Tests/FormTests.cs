@@ -162,6 +162,19 @@ namespace SelleLin.Tests
                 string dated = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
                 await Until(() => File.Exists(dated) && File.ReadAllText(dated) == "line 3\r\n", 3000, "dated file");
 
+                // a write that fails unticks saving and keeps its lines for the next one
+                ts.Checked = false;
+                save.Checked = false;
+                txt.Text = Path.Combine(path + ".none", "x.txt");
+                save.Checked = true;
+                Qfile.Q.Enqueue("line 4");
+                await Until(() => !save.Checked && Boxes.Count == 1, 3000, "failed write");
+                Assert.StartsWith("Save Data failed", Boxes[0]);
+                txt.Text = path;
+                save.Checked = true;
+                Qfile.Q.Enqueue("line 5");
+                await Until(() => File.ReadAllText(path) == "line 1\r\nline 2\r\nline 4\r\nline 5\r\n", 3000, "kept lines saved");
+
                 save.Checked = false;
                 Assert.True(txt.Enabled);
                 txt.Text = "";
@@ -185,7 +198,7 @@ namespace SelleLin.Tests
                 Environment.SetEnvironmentVariable("WDMS_WLAN_FILE", wlan);
                 Click(f, "btnComWiFiAPscan");
                 Environment.SetEnvironmentVariable("WDMS_WLAN_FILE", null);
-                Assert.Equal("wDMS-1001/aa:bb:cc:00:00:01/87", ap.Text.Trim());
+                Assert.Equal("wDMS-1001/aa:bb:cc:00:00:01/87\r\nOffice/aa:bb:cc:00:00:02/40", ap.Text.Trim());
             });
         }
 

@@ -74,8 +74,8 @@ public partial class frmDMS : Form
         {
           if ( dmsA[i].ErrorQ.TryDequeue(out var value) )
             sb.Append($"\r\n{value.Item1}/{value}");
-          X_util.X_Clear(dmsA[i].ErrorQ);
         }
+        X_util.X_Clear(dmsA[i].ErrorQ);
       }
       MessageBox.Show(sb.ToString());
     }
@@ -97,7 +97,8 @@ public partial class frmDMS : Form
     if ( msg != "" )  MessageBox.Show($"{msg}");
     dmsA[0]?.Com?.Close();
     cntr?.X_Reset();
-    if ( TaskCM != null && TaskCM.IsCompleted == false ) TaskCM.Dispose();
+    // a calibration still running is asked to stop (a running task can't be disposed)
+    if ( TaskCM != null && TaskCM.IsCompleted == false ) Apx.setFuncState(Apx.E_FuncState.Stop, "calmove_");
     Apx.setFuncState(Apx.E_FuncState.Stop, "FcalConnect_loop");
     return rtn;
   }

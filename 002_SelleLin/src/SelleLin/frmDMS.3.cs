@@ -38,8 +38,7 @@ namespace SelleLin
             await stage.Home(true);
             if (MessageBox.Show("Move to end point", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                dmsA[0].CalDistL.Last();
-                clsUOM.DistUOM distU = dmsA[0].CalDistL[dmsA[0].CalDistL.Count / 2];
+                clsUOM.DistUOM distU = dmsA[0].CalDistL.Last();
                 await stage.GotoDist(distU);
                 await stage.Home(true);
             }

@@ -160,7 +160,7 @@ namespace SelleLin
                             sb.Append("row\tsignal\tsnr\tclearance\ttare\tangle\t");
                             sb.Append("row\tsignal\tsnr\tclearance\ttare\tangle\t");
                             sb.Append("row\tsignal\tsnr\tclearance\ttare\tangle\t");
-                            sb.Append("row\tsignal\tsnr\tclearance\ttare\tangle\r\n");
+                            sb.Append("row\tsignal\tsnr\tclearance\ttare\tangle");
                             firstLine = false;
                             Qfile.Q.Enqueue(sb.ToString());
                             sb.Clear();
@@ -294,8 +294,8 @@ namespace SelleLin
         }
 
         /// <summary>
-        /// Runs forever on the UI thread, flushing the queue once a second; an empty path unticks
-        /// saving.
+        /// Runs forever on the UI thread, flushing the queue once a second; an empty path or a
+        /// failed write unticks saving.
         /// </summary>
         private async Task<bool> FileSaveLoop(TextBox txt, CheckBox chk, ConcurrentQueue<string> q, CheckBox chkTS)
         {
@@ -308,7 +308,6 @@ namespace SelleLin
                 if (!chk.Checked || q.Count <= 0)
                     continue;
 
-                sb.Clear();
                 // Drains everything queued so far into one write, so a second of lines costs a
                 // single file append.
                 while (q.Count > 0)
@@ -325,7 +324,18 @@ namespace SelleLin
                 // write.
                 if (chkTS.Checked)
                     path = filePathAppendTS(path);
-                File.AppendAllText(path, sb.ToString());
+                try
+                {
+                    File.AppendAllText(path, sb.ToString());
+                    sb.Clear();
+                }
+                catch (Exception ex)
+                {
+                    // the drained lines stay in sb for the next write; saving stops until it is
+                    // ticked again
+                    chk.Checked = false;
+                    MessageBox.Show("Save Data failed: " + ex.Message);
+                }
             }
         }
 

@@ -264,7 +264,7 @@ public partial class frmDMS:Form {
 
     var query = ComUtil.wifiAddr();
 
-    txtFcTerm.AppendText("\r\n");
+    txtAPscan.AppendText("\r\n");
     foreach(var val in query.lstSSID) {
       txtAPscan.AppendText(val.strSSID + "/" + val.strBSSID + "/" + val.sigStrength.ToString() + "\r\n");
     }
@@ -444,6 +444,7 @@ public partial class frmDMS:Form {
         File.WriteAllText(filePath,"");
       txtConfig_SaveDataFile.Text = filePath;
     }
+    saveFileDialog1.Dispose();
   } // lblConfig_FileNameBrowse_Click
   private void btnTest_test1_Click(object sender,EventArgs e) {
     string exePath = Application.ExecutablePath;
