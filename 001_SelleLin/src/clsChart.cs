@@ -166,8 +166,8 @@ namespace SelleLin {
             if ((cX > 1) || (cX < 0)) cX = .5;
             if ((cY > 1) || (cY < 0)) cY = .5;
 
-            // limit zooming steps +-100
-            if (Zdelta > 100) Zdelta = 100;
+            // limit zooming steps: at most 9 in (a window 10 % as wide), 100 out
+            if (Zdelta > 9) Zdelta = 9;
             if (Zdelta < -100) Zdelta = -100;
 
             // Zoom units 10.0% * radio
