@@ -59,6 +59,10 @@ namespace SelleLin.Tests
             Answer = t => DialogResult.OK;
             marshal.BeginInvoke(new Action(async () =>
             {
+                // what the last test's loops still held as it ended (a box of an Exit is on the
+                // stack until its loop unwinds) is freed here, before this test draws
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
                 System.Globalization.CultureInfo own = Thread.CurrentThread.CurrentCulture;
                 if (culture != null) Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
                 try { await body(); }
