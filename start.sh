@@ -3,8 +3,8 @@
 # /dev/ttyUSB1, scope /dev/ttyUSB2, meter /dev/ttyUSB3); they stop when wDMS ends.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
-[ -f "$root/002_SelleLin/src/wDMS/bin/Debug/wDMS.exe" ] || dotnet build "$root/wDMS.slnx" -nologo -v q
+[ -f "$root/src/wDMS/bin/Debug/wDMS.exe" ] || dotnet build "$root/wDMS.slnx" -nologo -v q
 "$root/stubs/devices.sh" start
 trap '"$root/stubs/devices.sh" stop' EXIT
-cd "$root/002_SelleLin/src/wDMS/bin/Debug"
+cd "$root/src/wDMS/bin/Debug"
 LD_PRELOAD="$root/stubs/bin/libwdms_shim.so" MONO_IOMAP=all mono wDMS.exe "$@"
