@@ -5,7 +5,7 @@ using static SelleLin.Tests.Ui;
 namespace SelleLin.Tests
 {
     /// <summary>
-    /// F_Cal calibration with the stage (issue 5) and the F_Cal terminal (issue 6).
+    /// F_Cal calibration with the stage and the F_Cal terminal.
     /// </summary>
     public class CalTests
     {

@@ -5,7 +5,7 @@ using static SelleLin.Tests.Ui;
 namespace SelleLin.Tests
 {
     /// <summary>
-    /// The jobs of the main window itself (issue 3), clicked through frmDMS as Program builds it.
+    /// The jobs of the main window itself, clicked through frmDMS as Program builds it.
     /// </summary>
     public class FormTests
     {

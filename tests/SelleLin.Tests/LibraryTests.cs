@@ -9,7 +9,7 @@ using static SelleLin.Tests.Ui;
 namespace SelleLin.Tests
 {
     /// <summary>
-    /// The library's own jobs (issue 7): instruments, links and helpers.
+    /// The library's own jobs: instruments, links and helpers.
     /// </summary>
     public class LibraryTests
     {

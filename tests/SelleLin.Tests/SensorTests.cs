@@ -9,7 +9,7 @@ using static SelleLin.Tests.Ui;
 namespace SelleLin.Tests
 {
     /// <summary>
-    /// F_Cal connect and the WiFi sensor loop (issue 4), with the sensor stand-in.
+    /// F_Cal connect and the WiFi sensor loop, with the sensor stand-in.
     /// </summary>
     public class SensorTests
     {
