@@ -86,20 +86,16 @@ namespace SelleLin
             }
 
 
-            NetworkInterface[] mmm = NetworkInterface.GetAllNetworkInterfaces();
-            List<NetworkInterface> xxx = new List<NetworkInterface>();
-            foreach (NetworkInterface n in mmm)
+            foreach (NetworkInterface n in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if ((n.NetworkInterfaceType == NetworkInterfaceType.Wireless80211) && (n.OperationalStatus == OperationalStatus.Up))
                 {
-                    string mac = n.Id.ToUpper().Trim('{', '}');
+                    string id = n.Id.ToUpper().Trim('{', '}');
                     // NetworkInterface.Id is a braced GUID and the native wifi interface id is a
                     // bare one, so braces are trimmed and both are upper-cased before comparing.
-                    string gui = rtn.netGuid.ToString().ToUpper();
-                    if (mac == gui)
+                    string guid = rtn.netGuid.ToString().ToUpper();
+                    if (id == guid)
                     {
-                        xxx.Add(n);
-
                         foreach (var ip in n.GetIPProperties().UnicastAddresses)
                         {
                             // only IPv4 addresses are kept; if the adapter has several, the last
@@ -424,7 +420,7 @@ namespace SelleLin
                 this.Name = c.Name;
                 this.ShortName = c.ShortName;
                 this.comType = c.comType;
-                this.Cmb = c.Cmb; ;
+                this.Cmb = c.Cmb;
                 this.IPdicVal = c.IPdicVal;
             }
             else

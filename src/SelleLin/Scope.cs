@@ -265,14 +265,14 @@ namespace SelleLin
         // read all info from osciloscope
         public async Task<bool> Full_Read()
         {
-            var sksksk = await Coupling_get(E_CH.CH1);
-            var sksk1 = await Sdiv_get();
-            var sksk2 = await Vdiv_get(E_CH.CH1);
-            var sksk = await Offset_get(E_CH.CH1);
-            var sksk3 = await TrigLevel_get();
-            var ssss = await Wav(Scope.E_CH.CH1);
-            var ssss2 = await Measure_get();
-            return ssss && ssss2;
+            await Coupling_get(E_CH.CH1);
+            await Sdiv_get();
+            await Vdiv_get(E_CH.CH1);
+            await Offset_get(E_CH.CH1);
+            await TrigLevel_get();
+            var wavOk = await Wav(Scope.E_CH.CH1);
+            var measureOk = await Measure_get();
+            return wavOk && measureOk;
         }
 
         // Write all info to Scope
@@ -285,11 +285,11 @@ namespace SelleLin
         {
             // Cleared first so that a flag left over from an earlier call cannot trigger the wait.
             change_flag = false;
-            var sksksk = await Coupling_set(ch, coup);
-            var sksk1 = await Sdiv_set(sdiv);
-            var sksk2 = await Vdiv_set(ch, vdiv);
-            var sksk = await Offset_set(ch, offs);
-            var sksk3 = await TrigLevel_set(triglvl);
+            await Coupling_set(ch, coup);
+            await Sdiv_set(sdiv);
+            await Vdiv_set(ch, vdiv);
+            await Offset_set(ch, offs);
+            await TrigLevel_set(triglvl);
             if (change_flag)
             {
                 await Task.Delay(400);

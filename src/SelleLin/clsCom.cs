@@ -157,7 +157,6 @@ namespace SelleLin
                 }
                 await Task.Delay(1);
             }
-            string s = SB.ToString();
             return false;
         }
 
@@ -192,7 +191,7 @@ namespace SelleLin
                         if (p.Port <= 0) p.Port = TxPort;
                         var addrE = new IPEndPoint(p.IP, p.Port);
                         byte[] sendBytez = System.Text.Encoding.ASCII.GetBytes(p.Str);
-                        var n = udp.Send(sendBytez, sendBytez.Length, addrE);
+                        udp.Send(sendBytez, sendBytez.Length, addrE);
                     }
                     else
                     {
@@ -420,7 +419,7 @@ namespace SelleLin
             switch (Connect.comType)
             {
                 case ComUtil.eComTypes.RS232:
-                    if (com == null) return  fg("com is null");
+                    if (com == null) return  RdWrLoopExit("com is null");
                     while (openState == E_OpenState.Open)
                     {               
                         bytesAvail = (uint)com.BytesToRead;
@@ -455,7 +454,7 @@ namespace SelleLin
                     break;
 
             }
-            return fg("");
+            return RdWrLoopExit("");
         }
         /// <summary>
         /// Adds "\n" only when missing, so the text is never sent with a doubled line ending.
@@ -555,7 +554,7 @@ namespace SelleLin
         /// <summary>
         /// Shows msg when it is not empty and always returns 0.
         /// </summary>
-        internal static int fg(string msg = "")
+        internal static int RdWrLoopExit(string msg = "")
         {
             if (msg != "")          //show error message
                 System.Windows.Forms.MessageBox.Show(msg);
@@ -566,7 +565,7 @@ namespace SelleLin
         /// When rtn is false it closes the port and marks it Closed before showing msg; it then
         /// returns rtn.
         /// </summary>
-        private bool fh(string msg, bool rtn = false)
+        private bool OpenExit(string msg, bool rtn = false)
         {
             if (rtn == false)      //not success
             {
@@ -590,7 +589,7 @@ namespace SelleLin
             switch (Connect.comType)
             {
                 case ComUtil.eComTypes.RS232:
-                    if (Connect.ConnectString == "") return fh("Open Failed: invalid RS232 port string", false);
+                    if (Connect.ConnectString == "") return OpenExit("Open Failed: invalid RS232 port string", false);
                     // A BPS below 300 is taken as unset and defaults to 19200.
                     if (Connect.BPS < 300) Connect.BPS = 19200;
                     com = new SerialPort(Connect.ConnectString, Connect.BPS);
@@ -604,7 +603,7 @@ namespace SelleLin
                     }                   
                     catch (Exception ex)
                     {
-                        return fh("Open Failed:" + ex.ToString(), false);
+                        return OpenExit("Open Failed:" + ex.ToString(), false);
                     }
                     break;
                 case ComUtil.eComTypes.FTDI:
@@ -621,26 +620,26 @@ namespace SelleLin
                         if (ftdi.IsOpen) ftdi.Close();
                         ftstatus = ftdi.OpenByDescription(Connect.ConnectString);
                         if (ftstatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
-                            return fh("Open Failed:FTDI status", false);
+                            return OpenExit("Open Failed:FTDI status", false);
                         ftdi.SetBaudRate((uint)Connect.BPS);
-                        ftdi.SetTimeouts((uint)2000, (uint)2000);
+                        ftdi.SetTimeouts(2000, 2000);
                         ftdi.SetDataCharacteristics(8, 0, 0);
-                        ftdi.SetFlowControl((ushort)0, 0, 0);
+                        ftdi.SetFlowControl(0, 0, 0);
                         ftdi.SetDTR(true);
                         ftdi.SetRTS(true);
                     }
                     catch (Exception ex)
                     {
-                        return fh("Open Failed:" + ex.ToString(), false);
+                        return OpenExit("Open Failed:" + ex.ToString(), false);
                     }
                     break;
                 case ComUtil.eComTypes.WIFI:
-                    if (Connect.IPdicVal == null) return fh("open failed: IP not assigned",false);
-                    if (WifiOn == false) return fh("open failed: WiFi loop not running",false);
+                    if (Connect.IPdicVal == null) return OpenExit("open failed: IP not assigned",false);
+                    if (WifiOn == false) return OpenExit("open failed: WiFi loop not running",false);
                     break;
                 default: rtn = false; break;
             }
-            if (rtn == false) return fh("Open Failed");
+            if (rtn == false) return OpenExit("Open Failed");
             // Queues are cleared before the state goes Open so the new loop never sends or
             // delivers lines from an earlier connection.
             X_util.X_Clear(qTX, 0);  //remove stale strings from old connection
@@ -649,7 +648,7 @@ namespace SelleLin
             // A loop is started on every Open. An earlier loop ends only when it sees openState
             // outside Open.
             TqueByteRx = Task.Run(() => RdWrLoopAsync());
-            return fh("", true); //rtn true and no message
+            return OpenExit("", true); //rtn true and no message
         }
 
         public bool Open(clsComConnect connect)
