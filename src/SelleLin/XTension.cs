@@ -49,7 +49,7 @@ public static class X_tagBtn { // for X_ functions to deal with tags when not av
     /// Only sets the colour. InProg is left unchanged, so the button stays blocked until X_Reset.
     /// </summary>
     public static void X_BackColor(this Button b, Color backColor) { // set backcolor (e.g. to negative on abort)
-        TagBtn tagB = b.X_getTagBtn();
+        b.X_getTagBtn();
         b.BackColor = backColor; // visual indicator of busy state
     }
     public static void X_Reset(this Button b) {

@@ -244,7 +244,7 @@ namespace SelleLin {
             }
             Com.qTX.Enqueue("read?");                 // trigger measurement
             // The first reading is read and not used. Only the second one is converted.
-            var over = (await Com.qRX.X_dqTimed(1000)).Trim();  // discard first, get overload
+            await Com.qRX.X_dqTimed(1000);  // discard first, get overload
             Com.qTX.Enqueue("read?");                 // trigger measurement
             var sVal = (await Com.qRX.X_dqTimed(1000)).Trim();  // wait for measurement value
             dVolt = 0;

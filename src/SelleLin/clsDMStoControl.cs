@@ -252,7 +252,7 @@ namespace SelleLin
                     {
                         // the selected calibration table gives only its slot number to the config,
                         // not the table itself.
-                        if ((clsCalTable)cmbCals.SelectedItem != null) dms.C.calTable.ValW = ((clsCalTable)cmbCals.SelectedItem).Slot;
+                        if (cmbCals.SelectedItem != null) dms.C.calTable.ValW = ((clsCalTable)cmbCals.SelectedItem).Slot;
                     }
                 }
 

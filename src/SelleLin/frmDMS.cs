@@ -447,7 +447,6 @@ public partial class frmDMS:Form {
     saveFileDialog1.Dispose();
   } // lblConfig_FileNameBrowse_Click
   private void btnTest_test1_Click(object sender,EventArgs e) {
-    string exePath = Application.ExecutablePath;
     // The executable path is registered under the name "wDMS".
     StartupManager.AddToStartup("wDMS",Application.ExecutablePath);
   } // btnTest_test1_Click
