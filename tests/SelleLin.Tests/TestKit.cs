@@ -76,6 +76,8 @@ namespace SelleLin.Tests
                 done.Set();
             }));
             if (!done.Wait(timeoutMs)) throw new TimeoutException("UI test did not end; boxes: " + string.Join(" | ", Boxes));
+            // a wait that timed out may have been waiting on a loop that an exception ended
+            if (err != null && errors.Count > 0) err = new AggregateException(new[] { err }.Concat(errors));
             if (err == null && errors.Count > 0) err = errors[0];
             errors.Clear();
             if (err != null) throw new Exception("boxes: " + string.Join(" | ", Boxes), err);
